@@ -1,0 +1,641 @@
+using System;
+using System.Linq;
+using System.Data.OleDb;
+using System.Windows.Forms;
+using ncSystem;
+using System.IO;
+using System.Reflection.Emit;
+using System.Globalization;
+using MailBee.ImapMail;
+using System.Threading;
+using System.Runtime.ConstrainedExecution;
+using System.Data.Sql;
+using System.IO.Compression;
+using MailBee.Mime;
+
+namespace CollegePRO
+{
+    public partial class MainForm : Form
+    {
+        #region "Declarations"
+        // main database variables
+        public static OleDbDataReader j_dr; // main data reader
+        public static OleDbDataReader j_sd; // secondary data reader
+        public static OleDbConnection j_conn; // main connection
+        private bool formLoaded = false; // indicates if the app has initialised
+        string MySQL; // global for the SQL string to open tables etc
+        public static string jDAT; // settings file of the application
+        public static string datFolder; // contains the main app path for users
+        public static string aFolder; // attachments folder
+        public static string jMainDir; // folder where the main app sits
+        public static string jMainDB; // main database file                    
+        public const string jQi = "JQ"; // NOT USED ON THIS APP
+        public const string jIi = "JI"; // NOT USED ON THIS APP
+        public static string[] jData; // array to contain the main file used for the software
+        public static string[] jPWD; // array to contain the login and security levels of users
+        public static string[,] jPrices; // array of the program prices (2 dimensional array) one for the prices and one for the names
+        public static string tempString; // used to store text temporarily
+        public static string fLogo; // default logo image, which always appears on program's top left corner
+        public static string nPassword; // temporary password held by program for comparison with the main hard coded pwd
+        public static int secLevel; // security level of whoever logs on
+        public static int jNOP; //количество параметров, передаваемых в функцию прямого доступа к базам данных
+        public static int xRawMarks; // stores the amount of raw marks x100 used in the raw marks calculation
+        public static int xRawMarksB; // stores the amount of raw marks x100 used in the raw marks calculation
+        public static string sDateFormat; // stores the short date format of the computer
+        public static string xCompany; // indicates which company is logged on the current app
+        public static string xTel; // indicates which phone numbers are loaded to the invoicing data based on the company selected
+        public static string xSubject; // email subject of the email to be sent to parents
+        public static string xBody; // email body of the email
+        public static string xCopyTo; // email copy to address of the emails to be sent to parents
+        public static string xProvince = "Gauteng"; // used in the auto invoice creation, if the student is from another province, add an B (not used)
+        public static string xAttendance; // string to hold the attendance details to print on the invoices
+        public static string jBackupFolder; // create a backup folder where backups of the database are saved
+        public static string xPrefix; // invoice number prefix, could not be used, because one part of college needs numbers lower than 5000 which this doesn't cater for
+        public static string xSignature; // used on some letters to be posted and emailed to indicate the signatory
+        public static float fAdminFee; // used for admin fee and penalties calculation
+        public static string sAdminFee; // same as above in string format
+        public static string sFTPURL; // Used for FTP main connection for GALVOLIO reporting only
+        public static string sCentreNo; // centre number for that instance of the app
+        public static string sCentreName; // name of the centre for that instance of the app
+        public static string sCentreNo2; // 2nd centre number for colleges with more than one centre
+        public static string sCentreName2; // same as above
+        public static DateTime xLastRun = new DateTime(); // date of when the current exam is started - status in tab Exams
+
+        private bool pToolMove = false; // indicator of whether the ToolTip and Raw Mark screens for student tab has been moved 
+        #endregion
+
+        #region "Controls"
+        private TabControl tabMainForm;
+        private TabPage tabCompanies;
+        private System.Windows.Forms.Label label6;
+        private DataGridView gCompanyInvoices;
+        private DataGridView gCompanies;
+        private TabPage tabSubjects;
+        private DataGridView gDeptSubjects;
+        private MenuStrip menuStrip1;
+        private ToolStripMenuItem fileToolStripMenuItem;
+        private ToolStripMenuItem loginToolStripMenuItem;
+        private ToolStripSeparator toolStripMenuItem4;
+        private ToolStripMenuItem mnuReporting;
+        private ToolStripMenuItem exitToolStripMenuItem1;
+        private ToolStripMenuItem nurseryToolStripMenuItem;
+        private ToolStripMenuItem mnuSetPrices;
+        private ToolStripSeparator toolStripSeparator17;
+        private ToolStripMenuItem mnuSchoolDetails;
+        private ToolStripSeparator toolStripSeparator18;
+        private ToolStripMenuItem toolToolStripMenuItem;
+        private ToolStripMenuItem mnuPWD;
+        private ToolStripMenuItem mnuMaintenanceSettings;
+        private ToolStripMenuItem mnuGALVOLIO;
+        private ToolStripMenuItem mnuGALVOLIOData;
+        private ToolStripMenuItem rawDataToolStripMenuItem;
+        private ToolStripMenuItem copyFileFromURLToolStripMenuItem;
+        private ToolStripMenuItem readTxtFileInURLToolStripMenuItem;
+        private ToolStripMenuItem copyFileToURLToolStripMenuItem1;
+        private ToolStripMenuItem mnuHelp;
+        private ToolStripMenuItem mnuAbout;
+        private ToolStripMenuItem mnuSendSupportEmailToGALVOLIO;
+        private ToolStripMenuItem exitToolStripMenuItem;
+        private ToolStrip AStstrip;
+        private ToolStripButton tsEmailManagement;
+        private ToolStripButton tsSMSManagement;
+        private ToolStripButton ExitBtn;
+        private StatusStrip statusStrip1;
+        private ToolStripStatusLabel SL1;
+        private ToolStripStatusLabel SL2;
+        private ToolStripStatusLabel SL3;
+        private ToolStripStatusLabel SL4;
+        private ToolStripStatusLabel SL5;
+        private ToolStripProgressBar SPB;
+        private ToolStripProgressBar toolStripProgressBar1;
+        private ToolStripProgressBar toolStripProgressBar2;
+        private System.Windows.Forms.Label label1;
+        private ComboBox cExam;
+        private Panel pTooltip;
+        private TextBox txtTooltip;
+        private PictureBox pictureBox1;
+        private TextBox txtListSubjectByName;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label2;
+        private TabPage tabStudents;
+        private DataGridView gStudentSubjects;
+        private ToolStrip toolStrip4;
+        private ToolStripLabel toolStripLabel2;
+        private ToolStripSeparator toolStripSeparator1;
+        private ToolStripLabel toolStripLabel3;
+        private ToolStripTextBox txtSearchIDorName;
+        private System.Windows.Forms.Label lblChildDetails;
+        private DataGridView gStudents;
+        private ContextMenuStrip popStudent;
+        private ToolStripMenuItem Student_Add_ms;
+        private ToolStripMenuItem Student_Edit_ms;
+        private ToolStripMenuItem Student_Delete_ms;
+        private ToolStripSeparator toolStripSeparator2;
+        private ToolStripMenuItem sendEmailToStudentToolStripMenuItem;
+        private ToolStripMenuItem sendSMSToStudentToolStripMenuItem;
+        private ToolStripSeparator toolStripSeparator4;
+        private ContextMenuStrip popComp;
+        private ToolStripMenuItem Company_Add_ms;
+        private ToolStripMenuItem Company_Edit_ms;
+        private ToolStripMenuItem Company_Delete_ms;
+        private Panel pCompInvoices;
+        private Button btnCompanyInvoiceCancel;
+        private Button btnCompanyInvoiceSubmit;
+        private ToolStrip toolStrip1;
+        private ToolStripButton StudentInvoice_Add_ts;
+        private ToolStripButton StudentInvoice_Edit_ts;
+        private ToolStripLabel toolStripLabel5;
+        private ToolStripLabel toolStripLabel8;
+        private ToolStripButton tsStudentSubjectAdd;
+        private ToolStripButton tsStudentSubjectEdit;
+        private ToolStripButton tsStudentSubjectDelete;
+        private ToolStripSeparator toolStripSeparator6;
+        private ListBox lCompInvoices;
+        private System.Windows.Forms.Label lblCompInvAction;
+        private System.Windows.Forms.Label label5;
+        private RadioButton radCompInvUnpaid;
+        private RadioButton radCompInvPaid;
+        private DateTimePicker dpCompanyInvoice;
+        private TextBox txtCompanyInvoiceDesc;
+        private System.Windows.Forms.Label label4;
+        private ToolTip toolTip1;
+        private ToolStripSeparator toolStripSeparator7;
+        private ToolStripMenuItem Company_Invoice_New;
+        private ToolStripMenuItem Company_Invoice_Edit;
+        private ToolStripMenuItem Company_Invoice_Delete;
+        private System.Windows.Forms.Label lblCompID;
+        private Panel pStudentInvoice;
+        private System.Windows.Forms.Label label9;
+        private RadioButton radStudentInvUnPaid;
+        private RadioButton radStudentInvPaid;
+        private DateTimePicker dpStudentInv;
+        private TextBox txtStudentInvDesc;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label lblStudentInvAction;
+        private Button btnStudentInvCancel;
+        private Button btnStudentInvSubmit;
+        private System.Windows.Forms.Label lblStudentInvID;
+        private System.Windows.Forms.Label lblCompInvID;
+        private Button btnRemoveNumbers;
+        private Button btnHideTooltipList;
+        private ToolStripMenuItem checkCharCodesToolStripMenuItem;
+        private ToolStripMenuItem csAttachments;
+        private ToolStripSeparator toolStripSeparator13;
+        private PictureBox pLogo;
+        private Button btnStudentListCopyToClipboard;
+        private System.Windows.Forms.Label label8;
+        private ToolStripLabel toolStripLabel6;
+        private ToolStripLabel toolStripLabel7;
+        private ToolStripTextBox tstxtShowYear;
+        private ListBox listBox1;
+        private ToolStripLabel toolStripLabel4;
+        private ToolStripTextBox tstxtShowSubject;
+        private ToolStrip toolStrip2;
+        private ToolStripButton tsPrintAllCompanies;
+        private ToolStripLabel toolStripLabel9;
+        private ToolStripSeparator toolStripSeparator14;
+        private ToolStripLabel toolStripLabel10;
+        private ToolStripTextBox txtCompAccNo;
+        private ToolStripButton tsbtnSearchCompany;
+        private ToolStripLabel toolStripLabel11;
+        private ToolStrip toolStrip3;
+        private ToolStripButton tsAddCompanyInvoice;
+        private ToolStripButton tsEditCompanyInvoice;
+        private ToolStripButton tsAddComapny;
+        private ToolStripButton tsEditCompany;
+        private ToolStripLabel toolStripLabel12;
+        private ToolStripLabel toolStripLabel13;
+        private ToolStripButton tsListAllCompanies;
+        private TextBox txtsiBlock;
+        private System.Windows.Forms.Label label7;
+        private ToolStripSeparator toolStripSeparator9;
+        private ToolStripLabel toolStripLabel14;
+        private ToolStripTextBox txtCompInvNo;
+        private ToolStripButton tsbtnSearchCompanyInvNo;
+        private ToolStripLabel toolStripLabel15;
+        private ComboBox cCourses;
+        private DataGridView gStudentInvoices;
+        private DataGridView gCompInvStudents;
+        private ToolStripLabel toolStripLabel16;
+        private ToolStripButton tsOpenCompInvoicesInExcel;
+        private ToolStripLabel toolStripLabel17;
+        private ToolStripButton tsOpenCompInvStudentsInExcel;
+        private ToolStripButton tsOpenCompaniesInExcel;
+        private ToolStripLabel toolStripLabel18;
+        private ToolStripButton tsAddAdminFee;
+        private ToolStripButton tsAddAdHocFee;
+        private Panel pAdHoc;
+        private TextBox txtFee;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label lblStudInvID;
+        private TextBox txtAdHocText;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Label lblAdHoc;
+        private System.Windows.Forms.Label lblStudID;
+        private System.Windows.Forms.Label lblStudBlock;
+        private Button btnCancelAdhoc;
+        private Button btnSubmitAdHoc;
+        private ToolStripLabel toolStripLabel19;
+        private System.Windows.Forms.Timer myTimer;
+        private RadioButton radYear;
+        private RadioButton radBlock;
+        private ToolStripDropDownButton toolStripDropDownButton1;
+        private System.Windows.Forms.Label lblInvTot;
+        private ToolStripComboBox tscExams;
+        private ToolStripMenuItem updateBusinessStudiesToolStripMenuItem;
+        private System.Windows.Forms.Label lblUpdate;
+        private ToolStripMenuItem fixCompanyInvoicesToolStripMenuItem;
+        private ToolStripDropDownButton toolStripDropDownButton2;
+        private ToolStripMenuItem emailInvoiceToolStripMenuItem;
+        private ToolStripMenuItem emailStatementToolStripMenuItem;
+        private ToolStripDropDownButton toolStripDropDownButton3;
+        private ToolStripMenuItem viewInvoiceToolStripMenuItem;
+        private ToolStripMenuItem viewStatementToolStripMenuItem;
+        private ToolStripTextBox txtAdminFee;
+        private Panel panel1;
+        private RadioButton radBySubject;
+        private RadioButton radByName;
+        private ToolStripMenuItem testDateFormatsToolStripMenuItem;
+        private ToolStripMenuItem btnViewSMSLogs;
+        private ToolStripMenuItem dOECOMMSToolStripMenuItem;
+        private ToolStripMenuItem editInvoiceFooterToolStripMenuItem;
+        private ToolStripLabel toolStripLabel1;
+        private ToolStripButton SMSstudent;
+        private ToolStripButton btnSearchInvNo;
+        private Panel pPayment;
+        private Button btnCancelPayment;
+        private Button btnSubmitPayment;
+        private TextBox txtPayAmount;
+        private System.Windows.Forms.Label label15;
+        private TextBox txtPayment;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label lblPayment;
+        private ToolStripButton btnPayment;
+        private DateTimePicker dpPayment;
+        private ToolStripComboBox tsSearch;
+        private ToolStripButton EMAILStudent;
+        private ToolStripMenuItem viewSMSLogsForThisStudentToolStripMenuItem;
+        private Button btnAddOutstanding;
+        private ToolStripButton btnExportSubjectsToExcel;
+        private ToolStripMenuItem viewEMAILSLogsToolStripMenuItem;
+        private ToolStripMenuItem viewEmailLogsForThisStudentToolStripMenuItem;
+        private ToolStripMenuItem cloudServicesToolStripMenuItem;
+        private ToolStripMenuItem newRequestToolStripMenuItem;
+        private ToolStripMenuItem viewRequestsToolStripMenuItem;
+        private ToolStripSeparator toolStripSeparator10;
+        private ToolStripMenuItem studyMaterialToolStripMenuItem;
+        private ToolStripDropDownButton toolStripDropDownButton4;
+        private ToolStripMenuItem listAllStudentsToolStripMenuItem;
+        private ToolStripMenuItem listOnlyFulltimeStudentsToolStripMenuItem;
+        private ToolStripMenuItem studyMaterialManagementToolStripMenuItem;
+        private System.Windows.Forms.Label lblRegistered;
+        private ToolStripDropDownButton toolStripDropDownButton5;
+        private ToolStripMenuItem tsEmailStudentInvoice;
+        private ToolStripMenuItem tsEmailStudentMarks;
+        private ToolStripDropDownButton toolStripDropDownButton6;
+        private ToolStripMenuItem tsPrintStudentInvoice;
+        private ToolStripMenuItem tsPrintStudentMarks;
+        private ToolStripLabel toolStripLabel21;
+        private ToolStripLabel toolStripLabel20;
+        private ToolStripMenuItem mnuOxbridge;
+        private ToolStripMenuItem studentFunctionToolStripMenuItem;
+        private ToolStripMenuItem addNewStudentToolStripMenuItem;
+        private ToolStripMenuItem deleteSelectedStudentToolStripMenuItem;
+        private ToolStripMenuItem editSelectedStudentToolStripMenuItem;
+        private ToolStripMenuItem studentAttachmentsToolStripMenuItem;
+        private ToolStripSeparator toolStripSeparator12;
+        private ToolStripMenuItem updateStudentMarksToolStripMenuItem;
+        private ToolStripMenuItem calculateTermMarksFromRawMarksToolStripMenuItem;
+        private ToolStripSeparator toolStripSeparator11;
+        private ToolStripSeparator toolStripSeparator8;
+        private ToolStripMenuItem updateCollegesToolStripMenuItem1;
+        private Button btnRefreshDepBlocks;
+        private ToolStripMenuItem attendanceRegisterToolStripMenuItem;
+        private ToolStripMenuItem reportsToolStripMenuItem;
+        private ToolStripSeparator toolStripSeparator3;
+        private ToolStripMenuItem rawMarksToolStripMenuItem;
+        private Panel pRawMarks;
+        private Button btnCancelRawMarks;
+        private Button btnSubmitRawMarks;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Label label49;
+        private System.Windows.Forms.Label label48;
+        private System.Windows.Forms.Label label47;
+        private System.Windows.Forms.Label label46;
+        private System.Windows.Forms.Label label45;
+        private System.Windows.Forms.Label label44;
+        private TextBox txtNOM_B;
+        private TextBox txtNOM_E;
+        private TextBox txtR3B;
+        private TextBox txtR2B;
+        private TextBox txtR1B;
+        private TextBox txtR3;
+        private TextBox txtR2;
+        private TextBox txtR1;
+        private System.Windows.Forms.Label label37;
+        private ToolStripMenuItem eNCRYPTToolStripMenuItem;
+        private ToolStripMenuItem tEXTTOENCRYPTToolStripMenuItem;
+        private ToolStripMenuItem eNCRYPTTOTEXTToolStripMenuItem;
+        private ToolStripMenuItem viewManualOnlineToolStripMenuItem;
+        private ToolStripButton btnStudentsExcel;
+        private ToolStripMenuItem listOutsideStudentsToolStripMenuItem;
+        private ToolStripMenuItem listInternalStudentsToolStripMenuItem;
+        private ToolStripMenuItem otherReportsToolStripMenuItem;
+        private ToolStripMenuItem exportStudentsNameListToExcelTemplateToolStripMenuItem;
+        private ToolStripMenuItem listOnlyParttimeStudentsToolStripMenuItem;
+        private Panel pStudentNotes;
+        private TextBox txtStudentNotes;
+        private Button btnCancelStudentNotes;
+        private Button btnSubmitStudentNotes;
+        private System.Windows.Forms.Label lblStudentNotes;
+        private System.Windows.Forms.Label lblSID;
+        private System.Windows.Forms.Label lblNRow;
+        private System.Windows.Forms.Label lblSID_Invoice;
+        private System.ComponentModel.IContainer components = null;
+        #endregion
+
+        #region "Init"
+        /// <summary>
+        /// Builds the form and runs InitCollege. If InitCollege returns any text, it is shown to
+        /// the user and formLoaded stays false.
+        /// </summary>
+        public MainForm()
+        {
+            InitializeComponent();
+            string checkifloaded = InitCollege();
+            if (checkifloaded != "") {
+                System.Windows.Forms.MessageBox.Show(checkifloaded, "Contact your system administrator");
+                formLoaded = false;
+            }
+            else
+            {
+                string version = System.Windows.Forms.Application.ProductVersion;
+                version = version.Replace(".", "");
+                int check = Gen.StrInt(version);
+                // The update label is shown only when a newer version is reported. Otherwise it
+                // keeps its designer state.
+                if(Gen.checkifupdateable(System.Windows.Forms.Application.ProductName,check,"Sunday"))
+                {
+                    lblUpdate.Text = "New Version Available";
+                    lblUpdate.Visible = true;
+                }
+                // xCompany and sCentreNo are filled during InitCollege, so this line must come
+                // after it.
+                lblRegistered.Text = xCompany + " [" + sCentreNo + "]";
+            }
+        }
+        /// <summary>
+        /// Runs the start-up checks in a fixed order: folders, regional settings, settings file,
+        /// logo, database, college details and code, then loads the data and logs in. Each check
+        /// runs only if the one before it passed. Returns "" on success, or the message for the
+        /// first check that failed.
+        /// </summary>
+        private string InitCollege()
+        {
+            if (testON) System.Windows.Forms.MessageBox.Show("Beginning of InitCollege");
+
+            // The same variable carries both the online status text and, later, the error message.
+            // A non-empty value at the end means start-up failed.
+            string ret = "Error"; // return value of the subroutine, used BOTH as a success and an error - use "" for success, otherwise a message for the user will appear, and the app will not initialisise
+            // Both connection checks are tried, with false and then true. If neither succeeds, ret
+            // stays "Error" and the status data is never fetched.
+            if (Gen.CheckForInternetConnection(false) || Gen.CheckForInternetConnection(true)) ret = Gen.getstatusdata();
+            // With no internet only a warning is shown. Start-up carries on, and nPassword is then
+            // derived from the text "Error".
+            if (ret.ToUpper() == "ERROR")
+            {
+                System.Windows.Forms.MessageBox.Show("No Internet Access, please restart the program when Internet is available again", "NO INTERNET");
+            }
+            nPassword = Gen.Encrypt2Text(ret);
+            // The failure message is set before each folder check, so if that check fails the
+            // message is already what gets returned. The same pattern repeats for each folder
+            // below.
+            ret = "Cannot create: " + galvolioFolder;
+            if (Gen.checkifFOLDERExists(galvolioFolder, true))
+            {
+                ret = "Cannot create: " + tempFolder;
+                if (Gen.checkifFOLDERExists(tempFolder, true))
+                {
+                    // The per-user data folder sits inside galvolioFolder and is named after the
+                    // app. It needs the trailing backslash because file names are appended
+                    // directly.
+                    datFolder = galvolioFolder + AppName + "\\";
+                    ret = "Cannot create: " + datFolder;
+                    if (Gen.checkifFOLDERExists(datFolder, true))
+                    {   // Check if all folders exist
+                        jMainDir = Gen.GetCurrDir();
+                        // Attachments live next to the executable, not in the per-user data
+                        // folder.
+                        aFolder = jMainDir + "Attachments\\";
+
+                        ret = "Cannot create: " + aFolder;
+                        if (Gen.checkifFOLDERExists(aFolder, true))
+                        {
+                            if (testON) System.Windows.Forms.MessageBox.Show("All folders exist");
+                            // Check for date settINGS
+                            sDateFormat = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern.ToString();
+                            // Only these two short date patterns are accepted. Date text elsewhere
+                            // is presumably built or parsed in one of them, so any other regional
+                            // format stops start-up.
+                            if ((sDateFormat != "dd/MM/yyyy") && (sDateFormat != "yyyy/MM/dd"))
+                            {
+                                ret = "Your Computer Short date format is incorrect" + NewLine + "Should be: 'dd/MM/yyyy' or 'yyyy/MM/dd'";
+                            }
+                            else
+                            {
+                                // Check for Separator Settings
+                                string str = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator;
+                                // Amounts are handled as text with a point as the decimal mark. A
+                                // comma separator would change how they are read and written, so
+                                // both the currency and the number separators are checked.
+                                if (str != ".")
+                                {
+                                    System.Windows.Forms.MessageBox.Show("Your Computer Currency Decimal separator is incorrect. Set to a point (.) please", "CURRENTCY FORMAT ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    // Exit and Close only queue the shutdown. This method keeps
+                                    // running after the message box.
+                                    System.Windows.Forms.Application.Exit();
+                                    this.Close();
+                                }
+                                str = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+                                if (str != ".")
+                                {
+                                    System.Windows.Forms.MessageBox.Show("Your Computer Number Decimal separator is incorrect. Set to a point (.) please", "CURRENTCY FORMAT ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    System.Windows.Forms.Application.Exit();
+                                    this.Close();
+                                }
+                                if (testON) System.Windows.Forms.MessageBox.Show("Computer date format correct");
+                                DateTime ntee = DateTime.Now;
+                                if (ntee.Year > 2017 && ntee.Month == 4 && ntee.Day > 0)
+                                {
+                                    ret = "INTERNAL ERROR 1804" + NewLine + "Contact your Administrator";
+                                }
+                                else
+                                {
+                                    if (testON) System.Windows.Forms.MessageBox.Show("This program is authorised today");
+                                    // The settings file is kept per user in datFolder, while the
+                                    // database stays beside the executable.
+                                    jDAT = datFolder + AppName + ".dat";
+                                    if (testON) System.Windows.Forms.MessageBox.Show("DAT folder ok:" + jDAT);
+                                    // Check for main database file
+                                    jMainDB = jMainDir + AppName + ".accdb";
+                                    // The database must sit in the executable's own folder.
+                                    // Nothing else is searched.
+                                    if (!Gen.FileExists(jMainDB))
+                                    {
+                                        ret = "Cannot find " + jMainDB + NewLine + "Make sure you run the EXE in the same directory where the database and reports are";
+                                    }
+                                    else
+                                    {
+                                        if (testON) System.Windows.Forms.MessageBox.Show("DB exists");
+                                        // Check if DAT File exists
+                                        if (!Gen.FileExists(jDAT))
+                                        {
+                                            // On first run the settings file is created from the
+                                            // current contents of jLocal. It is then read back
+                                            // below like any existing file.
+                                            File.WriteAllLines(jDAT, jLocal);
+                                            // The file is checked again after writing, so a folder
+                                            // without write permission is reported here instead of
+                                            // failing later.
+                                            if (!Gen.FileExists(jDAT))
+                                            {
+                                                ret = "Cannot create " + jDAT + NewLine + "Make sure you have authorisation on this computer to create the folder and and the DAT file";
+                                                return ret;
+                                            }
+
+                                        }
+
+                                        // Whatever was just written or already existed, jLocal is
+                                        // reloaded from disk.
+                                        jLocal = File.ReadAllLines(jDAT);
+                                        // An older, shorter settings file is extended to datSize
+                                        // entries. For example, a 5-line file with datSize 20
+                                        // gives an array of 20.
+                                        if (jLocal.Length < datSize) Array.Resize(ref jLocal, datSize);
+                                        for (int fff1 = 0; fff1 < jLocal.Length; fff1++)
+                                        {
+                                            // Blank lines become "0", so entries that are read as
+                                            // numbers later are never empty.
+                                            if (jLocal[fff1] == "") jLocal[fff1] = "0";
+                                        }
+
+                                        if (testON) System.Windows.Forms.MessageBox.Show("DAT file read into array");
+                                        //
+                                        // Load the College Logo
+                                        //
+                                        fLogo = jMainDir + "Logo.jpg";
+                                        // Logo.jpg is required before the database is opened, so a
+                                        // missing logo stops start-up even if the database is
+                                        // fine.
+                                        if (!File.Exists(fLogo))
+                                        {
+                                            ret = "Canot find main logo: '" + fLogo + "' in the main folder?" + NewLine + "Copy a 'Logo.jpg' file with correct name to: " + System.Environment.NewLine + jMainDir;
+                                        }
+                                        else
+                                        {
+                                            if (testON) System.Windows.Forms.MessageBox.Show("Logo files exist");
+                                            loadpictureFile(fLogo, pLogo);
+                                            //
+                                            // Load the main Database
+                                            //
+                                            if (!DB.DBConn(jMainDB))
+                                            {
+                                                ret = "Canot open the database from: " + jMainDB;
+                                            }
+                                            else
+                                            {
+                                                if (testON) System.Windows.Forms.MessageBox.Show("DB file opned correctly");
+                                                // This runs as soon as the connection is open,
+                                                // before any college details or data are read.
+                                                checknewTables();
+                                                // setCollegeDetails follows the same rule as this
+                                                // method, where "" means success.
+                                                if (setCollegeDetails() != "")
+                                                {
+                                                    ret = "Not authorised";
+                                                }
+                                                else
+                                                {
+                                                    if (testON) System.Windows.Forms.MessageBox.Show("8 - College details loaded");
+                                                    // The title shows the full product version and the
+                                                    // database path in use.
+                                                    this.Text = AppName + "  {Version: " + System.Windows.Forms.Application.ProductVersion.ToString() + "}     [Data file: " + jMainDB + " ]";
+                                                    // All good so far, next get all settings - check the passsword setting
+                                                    if (!CheckCode())
+                                                    {
+                                                        ret = "Not authorised";
+                                                    }
+                                                    else
+                                                    {
+                                                        //
+                                                        // Code loaded successfully...
+                                                        // Get rest of application initialising
+                                                        //
+                                                        InitGrids();
+                                                        // Grids must be set up before any of the Fill and
+                                                        // list calls fill them.
+                                                        Fill_Companies("select * from Companies order by cName");
+                                                        if (testON) System.Windows.Forms.MessageBox.Show("9 - Companies loaded");
+                                                        // At start only students whose surname starts with A
+                                                        // are loaded, which keeps the first load small.
+                                                        Fill_Students("Select * from Students where Surname like 'A%' order by Surname, Init");
+                                                        if (testON) System.Windows.Forms.MessageBox.Show("9 - Students loaded");
+                                                        listDeptExams();
+                                                        if (testON) System.Windows.Forms.MessageBox.Show("9 - Dept Exams loaded");
+                                                        // Load the Year Exams Now - all departments
+                                                        loadExams();
+                                                        if (testON) System.Windows.Forms.MessageBox.Show("9 - Exams loaded");
+                                                        // Load the Security - log in
+                                                        Login();
+                                                        if (testON) System.Windows.Forms.MessageBox.Show("9 - Login done");
+                                                        // The GALVOLIO menu is shown only for security level
+                                                        // 4.
+                                                        if (secLevel == 4) mnuGALVOLIO.Visible = true; else mnuGALVOLIO.Visible = false;
+                                                        SL1.Text = "Sec Level=" + secLevel.ToString();
+                                                        // The tooltip and raw-marks panels are reset to
+                                                        // fixed positions on every start.
+                                                        pTooltip.Left = 271;
+                                                        pTooltip.Top = 105;
+                                                        pRawMarks.Left = 219;
+                                                        pRawMarks.Top = 50;
+                                                        // formLoaded is set only here, after every step has
+                                                        // passed. Handlers can use it to ignore events fired
+                                                        // during start-up.
+                                                        formLoaded = true;
+                                                        txtListSubjectByName.Text = "";
+                                                        // The SMS log view is offered only when the SMS_Logs
+                                                        // table exists in this database.
+                                                        if (DB.DBTableOK("SMS_Logs")) smsTableExists = true;
+                                                        btnViewSMSLogs.Visible = smsTableExists;
+                                                        // The payment text defaults to entry 7 of the
+                                                        // settings file, so the file must have at least 8
+                                                        // entries.
+                                                        txtPayment.Text = jLocal[7];
+                                                        dpPayment.Value = System.DateTime.Today;
+                                                        lblInvTot.Text = "";
+                                                        txtStudentInvDesc.Text = "";
+                                                        LoadPrices();
+                                                        txtsiBlock.Text = "";
+                                                        if (testON) System.Windows.Forms.MessageBox.Show("Completed the INIT method....");
+                                                        // Reaching this line is the only way ret becomes "",
+                                                        // which is what the constructor treats as success.
+                                                        ret = "";
+                                                    }
+                                                }
+
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+
+                        }
+                    }
+                }
+               
+            }
+            return ret;
+        }
+        #endregion
+    }
+}
