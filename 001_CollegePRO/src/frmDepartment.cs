@@ -1835,7 +1835,7 @@ namespace CollegePRO
 
             splitResult = xReader.ReadToEnd();
 
-            string[] statements1 = Regex.Split(splitResult, Environment.NewLine);
+            string[] statements1 = Regex.Split(splitResult, "\r\n");
 
             List<string> srtUpd = new List<string>();
 
