@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using ncSystem;
 
 namespace CollegePRO {
     public partial class frmReporting : Form {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using ncSystem;
 using System.Drawing;
 using System.Data;
 using System.Data.OleDb;
