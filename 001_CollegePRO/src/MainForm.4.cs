@@ -393,7 +393,7 @@ namespace CollegePRO {
             // The app closes whenever the form is activated without a security level or before
             // loading has finished.
             if ((secLevel == 0) || !formLoaded) Application.Exit();
-            mnuOxbridge.Visible = true;
+            mnuTorvorix.Visible = true;
         }
 
         private void mnuSchoolDetails_Click(object sender, EventArgs e) {

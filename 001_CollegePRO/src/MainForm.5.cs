@@ -453,7 +453,7 @@ namespace CollegePRO
         }
         private void mnuSendSupportEmailToGALVOLIO_Click(object sender, EventArgs e)
         {
-            frmSupport fSupport = new frmSupport(this.xCompany);
+            frmSupport fSupport = new frmSupport(xCompany);
             fSupport.ShowDialog();
         }
         private void mnuSetPrices_Click(object sender, EventArgs e)

@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.IO;
+using ncSystem;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CollegePRO.Tests
+{
+    /// <summary>
+    /// Runs test code on one UI thread and answers every modal dialog it opens: message boxes
+    /// (their text goes to Messages; the answer is the next of Answers, else Yes or OK) and the
+    /// program's modal forms (handed to OnDialog, which fills and clicks them).
+    /// </summary>
+    public static class UI
+    {
+        public static readonly List<string> Messages = new List<string>();
+        public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        public static Action<Form> OnDialog;
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        static readonly HashSet<Form> seen = new HashSet<Form>();
+
+        static UI()
+        {
+            var t = new Thread(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) => AnswerDialogs();
+                timer.Start();
+                foreach (var a in work.GetConsumingEnumerable()) a();
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.IsBackground = true;
+            t.Start();
+        }
+
+        /// <summary>Runs the action on the UI thread with fresh answers; rethrows its exception.</summary>
+        public static void Run(Action action)
+        {
+            Exception error = null;
+            var done = new ManualResetEventSlim();
+            work.Add(() =>
+            {
+                try { action(); } catch (Exception ex) { error = ex; }
+                finally { Application.DoEvents(); done.Set(); }
+            });
+            done.Wait();
+            if (error != null) throw new Exception("On the UI thread: " + error.Message, error);
+        }
+
+        /// <summary>Clears what an earlier test left: messages, answers, the dialog handler.</summary>
+        public static void Reset()
+        {
+            Messages.Clear(); Answers.Clear(); OnDialog = null;
+        }
+
+        static void AnswerDialogs()
+        {
+            var open = new List<Form>();
+            foreach (Form f in Application.OpenForms) open.Add(f);
+            foreach (var f in open)
+            {
+                if (!f.Modal || !f.Visible || seen.Contains(f)) continue;
+                seen.Add(f);
+                var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (text != null)
+                {
+                    Messages.Add((string)text.GetValue(f));
+                    f.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : HasButton(f, "Yes") ? DialogResult.Yes : DialogResult.OK;
+                }
+                else
+                {
+                    OnDialog?.Invoke(f);
+                    if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
+                }
+            }
+        }
+
+        static bool HasButton(Control c, string text)
+        {
+            foreach (Control k in c.Controls)
+                if ((k is Button && k.Text.Replace("&", "") == text) || HasButton(k, text)) return true;
+            return false;
+        }
+
+        static MainForm main;
+
+        /// <summary>
+        /// Starts the program on a fresh database the way the start-up does here: MainForm's
+        /// checks end in "Not authorised" (answered), then the steps InitCollege runs after them,
+        /// and secLevel as Login sets it. Forms left open by an earlier test are closed first.
+        /// </summary>
+        public static MainForm StartMain(int level)
+        {
+            Run(() =>
+            {
+                var open = new List<Form>();
+                foreach (Form f in Application.OpenForms) open.Add(f);
+                foreach (var f in open) f.Dispose();
+                main?.Dispose();
+            });
+            Reset();
+            File.Delete(MainForm.galvolioFolder + MainForm.AppName + "\\" + MainForm.AppName + ".dat");
+            TestDb.Fresh(Gen.GetCurrDir() + MainForm.AppName + ".accdb");
+            Run(() =>
+            {
+                main = new MainForm();
+                Call(main, "InitGrids");
+                Call(main, "Fill_Companies", "select * from Companies order by cName");
+                Call(main, "Fill_Students", "Select * from Students where Surname like 'A%' order by Surname, Init");
+                Call(main, "listDeptExams");
+                Call(main, "loadExams");
+                MainForm.secLevel = level;
+                Get<ToolStripMenuItem>(main, "mnuGALVOLIO").Visible = level == 4;
+                typeof(MainForm).GetField("formLoaded", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, true);
+                MainForm.smsTableExists = DB.DBTableOK("SMS_Logs");
+                Get<Control>(main, "txtPayment").Text = MainForm.jLocal[7];
+                Call(main, "LoadPrices");
+                main.Show();
+            });
+            return main;
+        }
+
+        /// <summary>Calls a private method of the program.</summary>
+        public static object Call(object target, string method, params object[] args)
+        {
+            var type = target as Type ?? target.GetType();
+            var m = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+            try { return m.Invoke(target is Type ? null : target, args); }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+        }
+
+        /// <summary>Reads a private field of the program (a control, mostly).</summary>
+        public static T Get<T>(object target, string field)
+        {
+            var type = target as Type ?? target.GetType();
+            return (T)type.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(target is Type ? null : target);
+        }
+    }
+}
