@@ -234,6 +234,9 @@ namespace CollegePRO
             this.studyMaterialManagementToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator18 = new System.Windows.Forms.ToolStripSeparator();
             this.viewEMAILSLogsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuInbox = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsStudentsPrintList = new System.Windows.Forms.ToolStripButton();
+            this.resetInvoicePaidFlagForPrivateStudentsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.btnViewSMSLogs = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
             this.dOECOMMSToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1657,6 +1660,7 @@ namespace CollegePRO
             this.tstxtShowSubject,
             this.tscExams,
             this.btnStudentsExcel,
+            this.tsStudentsPrintList,
             this.toolStripDropDownButton4});
             this.toolStrip4.Location = new System.Drawing.Point(3, 3);
             this.toolStrip4.Name = "toolStrip4";
@@ -2597,6 +2601,7 @@ namespace CollegePRO
             this.exitToolStripMenuItem1.Name = "exitToolStripMenuItem1";
             this.exitToolStripMenuItem1.Size = new System.Drawing.Size(149, 26);
             this.exitToolStripMenuItem1.Text = "Exit";
+            this.exitToolStripMenuItem1.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
             // nurseryToolStripMenuItem
             // 
@@ -2608,6 +2613,7 @@ namespace CollegePRO
             this.toolStripSeparator18,
             this.viewEMAILSLogsToolStripMenuItem,
             this.btnViewSMSLogs,
+            this.mnuInbox,
             this.toolStripSeparator11,
             this.dOECOMMSToolStripMenuItem,
             this.toolStripSeparator8,
@@ -2646,6 +2652,25 @@ namespace CollegePRO
             // 
             this.toolStripSeparator18.Name = "toolStripSeparator18";
             this.toolStripSeparator18.Size = new System.Drawing.Size(273, 6);
+            // 
+            // mnuInbox
+            // 
+            this.mnuInbox.Name = "mnuInbox";
+            this.mnuInbox.Text = "Mailbox Inbox";
+            this.mnuInbox.Click += new System.EventHandler(this.mnuInbox_Click);
+            // 
+            // tsStudentsPrintList
+            // 
+            this.tsStudentsPrintList.Name = "tsStudentsPrintList";
+            this.tsStudentsPrintList.Text = "Print";
+            this.tsStudentsPrintList.ToolTipText = "Print student list";
+            this.tsStudentsPrintList.Click += new System.EventHandler(this.tsStudentsPrintList_Click);
+            // 
+            // resetInvoicePaidFlagForPrivateStudentsToolStripMenuItem
+            // 
+            this.resetInvoicePaidFlagForPrivateStudentsToolStripMenuItem.Name = "resetInvoicePaidFlagForPrivateStudentsToolStripMenuItem";
+            this.resetInvoicePaidFlagForPrivateStudentsToolStripMenuItem.Text = "Reset Invoice Paid Flag for Private Students";
+            this.resetInvoicePaidFlagForPrivateStudentsToolStripMenuItem.Click += new System.EventHandler(this.resetInvoicePaidFlagForPrivateStudentsToolStripMenuItem_Click);
             // 
             // viewEMAILSLogsToolStripMenuItem
             // 
@@ -2784,6 +2809,7 @@ namespace CollegePRO
             this.cloudServicesToolStripMenuItem,
             this.editInvoiceFooterToolStripMenuItem,
             this.fixCompanyInvoicesToolStripMenuItem,
+            this.resetInvoicePaidFlagForPrivateStudentsToolStripMenuItem,
             this.mnuGALVOLIO,
             this.mnuTorvorix,
             this.mnuPWD,
@@ -3218,6 +3244,7 @@ namespace CollegePRO
             // 
             // myTimer
             // 
+            this.myTimer.Enabled = true;
             this.myTimer.Interval = 3600000;
             this.myTimer.Tick += new System.EventHandler(this.myTimer_Tick);
             // 
@@ -3550,6 +3577,9 @@ namespace CollegePRO
         private ToolStripMenuItem studyMaterialManagementToolStripMenuItem;
         private PictureBox pLogo;
         private ToolStripMenuItem viewEMAILSLogsToolStripMenuItem;
+        private ToolStripMenuItem mnuInbox;
+        private ToolStripButton tsStudentsPrintList;
+        private ToolStripMenuItem resetInvoicePaidFlagForPrivateStudentsToolStripMenuItem;
         private ToolStripMenuItem btnViewSMSLogs;
         private Panel pRawMarks;
         private Label label19;
