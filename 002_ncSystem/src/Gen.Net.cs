@@ -153,11 +153,11 @@ namespace ncSystem
 
         /// <summary>
         /// The code of this installation, shown to the user when the authorization code is asked for:
-        /// eight hex digits from the machine name and the settings file's full path.
+        /// eight hex digits from the machine name and the settings file's path.
         /// </summary>
         public static string GetUserCode(string datFile)
         {
-            return hexHash(Environment.MachineName.ToUpper() + "|" + Path.GetFullPath(datFile).ToUpper(), 8);
+            return hexHash(Environment.MachineName.ToUpper() + "|" + datFile.ToUpper(), 8);
         }
 
         /// <summary>
