@@ -162,10 +162,10 @@ namespace CollegePRO {
             xTestWb.Saved = true;
             xApp.Workbooks.Close();
 
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(xTestWb);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(xTestWb)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xTestWb);
 
             xApp.Quit();
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(xApp);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(xApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xApp);
             xApp = null;
             loadColleges();
             this.Cursor = Cursors.Default;

@@ -811,9 +811,9 @@ namespace CollegePRO
             }
             wb.Saved = true;
             wb.Close(Type.Missing, Type.Missing, Type.Missing);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(wb);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(wb)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wb);
             xlapp.Quit();
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(xlapp);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(xlapp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlapp);
             xlapp = null;
             this.Cursor = Cursors.Default;
 
@@ -900,9 +900,9 @@ namespace CollegePRO
             }
             wb.Saved = true;
             wb.Close(Type.Missing, Type.Missing, Type.Missing);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(wb);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(wb)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wb);
             xlapp.Quit();
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(xlapp);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(xlapp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlapp);
             xlapp = null;
             this.Cursor = Cursors.Default;
 

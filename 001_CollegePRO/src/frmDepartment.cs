@@ -2618,9 +2618,9 @@ namespace CollegePRO
                 }
             wb.Saved = true;
             ((Microsoft.Office.Interop.Excel._Workbook)wb).Close();
-            Marshal.ReleaseComObject(wb);
+            if (Marshal.IsComObject(wb)) Marshal.ReleaseComObject(wb);
             xlApp.Quit();
-            Marshal.ReleaseComObject(xlApp);
+            if (Marshal.IsComObject(xlApp)) Marshal.ReleaseComObject(xlApp);
 
             xlApp = null;
             Cursor = Cursors.Default;
