@@ -7,7 +7,7 @@ namespace CollegePRO
     {
         // ------  public declarations -------
         // the typed text, read by MainForm.jInput when the dialog returns OK
-        public string InputText = "";
+        public string InputText { get { return txtInput.Text; } }
 
         public InputBox(string lPrompt, string lCaption, string lDefault)
         {
@@ -21,10 +21,6 @@ namespace CollegePRO
             txtInput.Top = lTop;
             btnOK.Top = lTop + 40; btnCancel.Top = lTop + 40;
             this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, lTop + 86);
-        }
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            InputText = txtInput.Text;
         }
     }
 }

@@ -7,17 +7,13 @@ namespace CollegePRO
     {
         // ------  public declarations -------
         // the typed password, read by MainForm.jPassword when the dialog returns OK
-        public string InputPassword = "";
+        public string InputPassword { get { return txtPassword.Text; } }
 
         public Password(string lPrompt, string lCaption)
         {
             InitializeComponent();
             lblPrompt.Text = lPrompt;
             this.Text = lCaption;
-        }
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            InputPassword = txtPassword.Text;
         }
     }
 }
