@@ -645,7 +645,7 @@ namespace CollegePRO
                 cellP = "";
             string sName = gStudents[10, i].Value.ToString();
             string myDate = "#" + DateTime.Today.ToString("dd MMM yyyy") + "#";
-            int req = DB.getLastID("Enquiries", jMainDir) + 1;
+            int req = DB.getLastID("Enquiries", jMainDB) + 1;
             MySQL = "Insert into Enquiries(ID, SID, eDate, Enquiry, eAnswer, aDate, eComplete) Values(" + req.ToString() + ", " + tmpID + ", " + myDate + ", '" + tmp.Replace("'", "''") + "', '', " + myDate + ", FALSE)";
             MySQL = DB.DBExec(MySQL);
             if (MySQL != "")

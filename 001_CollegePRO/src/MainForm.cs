@@ -270,6 +270,7 @@ namespace CollegePRO
                                             else
                                             {
                                                 if (testON) System.Windows.Forms.MessageBox.Show("DB file opned correctly");
+                                                j_conn = DB.j_conn;
                                                 // This runs as soon as the connection is open,
                                                 // before any college details or data are read.
                                                 checknewTables();

@@ -42,7 +42,7 @@ namespace CollegePRO {
             if (txtID.Text.Length > 3) {
                 lIDs.Items.Clear();
                 MySQL = "Select ID, IDNo, Surname from Students where IDNo like '%" + txtID.Text.Replace("'", "''") + "%' order by IDNo";
-                dr = DB.DBView(MySQL, MainForm.jMainDir);
+                dr = DB.DBView(MySQL, MainForm.jMainDB);
                 while (dr.Read()) lIDs.Items.Add(new itemData(dr["IDNo"].ToString() + "  " + dr["Surname"].ToString(), 0, dr["ID"].ToString(), dr["IDNo"].ToString()));
                 pIDs.Visible = true;
             }
@@ -146,7 +146,7 @@ namespace CollegePRO {
         }
         private void findStudent(string lSID) {
             MySQL = "select * from students where ID = " + lSID;
-            dr = DB.DBView(MySQL, MainForm.jMainDir);
+            dr = DB.DBView(MySQL, MainForm.jMainDB);
             if (dr.Read()) {
                 sName = dr["callname"].ToString();
                 sSurname = dr["surname"].ToString();
@@ -166,7 +166,7 @@ namespace CollegePRO {
             int r = -1;
             Gen.ClearGrid(gEnquiries);
             MySQL = lSQL;
-            dr = DB.DBView(MySQL, MainForm.jMainDir);
+            dr = DB.DBView(MySQL, MainForm.jMainDB);
             while (dr.Read()) {
                 r++;
                 gEnquiries.RowCount = r + 1;
@@ -191,7 +191,7 @@ namespace CollegePRO {
             int r = -1;
             Gen.ClearGrid(gEnquiries);
             MySQL = lSQL;
-            dr = DB.DBView(MySQL, MainForm.jMainDir);
+            dr = DB.DBView(MySQL, MainForm.jMainDB);
             while (dr.Read()) {
                 r++;
                 gEnquiries.RowCount = r + 1;

@@ -37,7 +37,7 @@ namespace CollegePRO
         {
             cLevels.Items.Clear();
             MySQL = "Select distinct(sLevel) as mylevel from Stock order by slevel";
-            dr = ncSystem.DB.DBView(MySQL, MainForm.jMainDir);
+            dr = ncSystem.DB.DBView(MySQL, MainForm.jMainDB);
             while (dr.Read()) cLevels.Items.Add(dr["mylevel"].ToString());
         }
         private void loadStock(string lSQL)
@@ -45,7 +45,7 @@ namespace CollegePRO
             MySQL = lSQL;
             lMaterial.Items.Clear();
             int id, id2;
-            dr = ncSystem.DB.DBView(MySQL, MainForm.jMainDir);
+            dr = ncSystem.DB.DBView(MySQL, MainForm.jMainDB);
             while (dr.Read())
             {
                 id = ncSystem.Gen.StrInt(dr["ID"].ToString());

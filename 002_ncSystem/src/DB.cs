@@ -87,7 +87,7 @@ namespace ncSystem
 
     public class DB
     {
-        static OleDbConnection j_conn;
+        public static OleDbConnection j_conn;
         static int dbResetCounter = 0;
         static int dbCounter = 0;
         public static string DB_Backup(string dbName, string lBackupFolder, string lRef)
