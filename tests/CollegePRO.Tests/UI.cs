@@ -48,7 +48,7 @@ namespace CollegePRO.Tests
                 try { action(); } catch (Exception ex) { error = ex; }
                 finally { Application.DoEvents(); done.Set(); }
             });
-            done.Wait();
+            if (!done.Wait(TimeSpan.FromMinutes(2))) throw new TimeoutException("The UI thread did not finish within two minutes");
             if (error != null) throw new Exception("On the UI thread: " + error.Message, error);
         }
 

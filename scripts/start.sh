@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Starts CollegePRO as a user runs it here: builds it, makes the database beside CollegePRO.exe
+# when it is missing, starts the mail servers and the stand-in services, then runs the program
+# under Mono (in Xvfb when there is no display), in the exe's folder, which holds c:/temp.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+dotnet build 001_CollegePRO/CollegePRO.csproj -nologo -v q
+out=001_CollegePRO/bin/Debug/net48
+[ -f $out/CollegePRO.accdb ] || sqlite3 $out/CollegePRO.accdb < 001_CollegePRO/CollegePRO.sql
+bash scripts/mail-servers.sh
+bash scripts/services.sh
+mkdir -p "$out/c:/temp"
+cd $out
+export LANG=en_GB.UTF-8 MONO_IOMAP=all
+if [ -n "${DISPLAY:-}" ]; then exec mono CollegePRO.exe; else exec xvfb-run -a mono CollegePRO.exe; fi
