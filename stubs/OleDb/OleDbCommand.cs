@@ -40,8 +40,20 @@ namespace System.Data.OleDb
         public OleDbDataReader ExecuteReader()
         {
             SqliteCommand c = Prepare("ExecuteReader");
-            try { return new OleDbDataReader(Connection, c, c.ExecuteReader()); }
-            catch (SqliteException ex) { c.Dispose(); throw OleDbException.From(ex); }
+            try
+            {
+                using (SqliteDataReader r = c.ExecuteReader())
+                    return new OleDbDataReader(Connection, r, SchemaTable);
+            }
+            catch (SqliteException ex) { throw OleDbException.From(ex); }
+            finally { c.Dispose(); }
+        }
+
+        DataTable SchemaTable()
+        {
+            using (SqliteCommand c = Prepare("ExecuteReader"))
+            using (SqliteDataReader r = c.ExecuteReader(CommandBehavior.SchemaOnly))
+                return r.GetSchemaTable();
         }
 
         public void Dispose() { }

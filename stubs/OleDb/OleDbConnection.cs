@@ -1,7 +1,6 @@
 // Stand-in for the Access database engine (the ACE/Jet OLE DB provider behind System.Data.OleDb).
 // The "Data Source" file is a SQLite database (named .accdb as the program expects); the work is
 // handed on to SQLite through Mono.Data.Sqlite, and AccessSql translates the Access SQL sent.
-using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
 using Mono.Data.Sqlite;
@@ -11,8 +10,8 @@ namespace System.Data.OleDb
     public sealed class OleDbConnection : IDisposable
     {
         internal SqliteConnection Inner;
-        // Readers the program leaves open; closing the connection closes them, as OLE DB does.
-        internal readonly List<OleDbDataReader> OpenReaders = new List<OleDbDataReader>();
+        // Counts the opens: a reader made before the last close is closed, as in OLE DB.
+        internal int Opened;
 
         static OleDbConnection() { AccessSql.RegisterFunctions(); }
 
@@ -36,6 +35,7 @@ namespace System.Data.OleDb
             {
                 Inner = new SqliteConnection("Data Source=" + file + ";Version=3;FailIfMissing=True");
                 Inner.Open();
+                Opened++;
             }
             catch (SqliteException ex)
             {
@@ -46,8 +46,8 @@ namespace System.Data.OleDb
 
         public void Close()
         {
-            foreach (OleDbDataReader r in OpenReaders.ToArray()) r.Close();
             if (Inner != null) Inner.Close();
+            Inner = null;
         }
 
         public void Dispose() { Close(); }

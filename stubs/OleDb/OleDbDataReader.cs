@@ -1,7 +1,9 @@
 // Stand-in for the Access database engine (the ACE/Jet OLE DB provider behind System.Data.OleDb):
-// a forward-only reader over a SQLite result. As in Access, columns that a join returns twice
-// are named "Table.Column", names are looked up exactly first and then without regard to case,
-// dates come back as DateTime, Yes/No as bool and whole numbers as int.
+// a forward-only reader over a SQLite result. The rows are read when the command runs, so no
+// SQLite statement stays open between the program's calls (it never closes its readers, and
+// other forms open their own connections to the same file). As in Access, columns that a join
+// returns twice are named "Table.Column", names are looked up exactly first and then without
+// regard to case, dates come back as DateTime, Yes/No as bool and whole numbers as int.
 using System.Collections.Generic;
 using Mono.Data.Sqlite;
 
@@ -10,14 +12,18 @@ namespace System.Data.OleDb
     public sealed class OleDbDataReader : IDisposable
     {
         readonly OleDbConnection conn;
-        readonly SqliteCommand cmd;
-        SqliteDataReader inner;
         readonly string[] names;
-        bool done;
+        readonly List<object[]> rows = new List<object[]>();
+        readonly Func<DataTable> schema;
+        readonly int opened;
+        int pos = -1;
+        bool closed;
 
-        internal OleDbDataReader(OleDbConnection connection, SqliteCommand command, SqliteDataReader reader)
+        internal OleDbDataReader(OleDbConnection connection, SqliteDataReader reader, Func<DataTable> schemaTable)
         {
-            conn = connection; cmd = command; inner = reader;
+            conn = connection;
+            opened = connection.Opened;
+            schema = schemaTable;
             names = new string[reader.FieldCount];
             var seen = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
             for (int i = 0; i < names.Length; i++)
@@ -25,40 +31,53 @@ namespace System.Data.OleDb
                 names[i] = reader.GetName(i);
                 seen[names[i]] = seen.ContainsKey(names[i]) ? seen[names[i]] + 1 : 1;
             }
-            DataTable schema = null;
+            DataTable st = null;
             for (int i = 0; i < names.Length; i++)
             {
                 if (seen[names[i]] < 2) continue;
-                if (schema == null) schema = reader.GetSchemaTable();
-                string table = schema.Rows[i]["BaseTableName"].ToString();
+                if (st == null) st = reader.GetSchemaTable();
+                string table = st.Rows[i]["BaseTableName"].ToString();
                 if (table != "") names[i] = table + "." + names[i];
             }
-            conn.OpenReaders.Add(this);
+            while (reader.Read())
+            {
+                var row = new object[names.Length];
+                for (int i = 0; i < row.Length; i++) row[i] = Value(reader, i);
+                rows.Add(row);
+            }
+        }
+
+        static object Value(SqliteDataReader r, int i)
+        {
+            if (r.IsDBNull(i)) return DBNull.Value;
+            object v;
+            // A text that is no date in a date column comes back as the text.
+            try { v = r.GetValue(i); }
+            catch (FormatException) { v = r.GetString(i); }
+            if (v is long && (long)v >= int.MinValue && (long)v <= int.MaxValue) v = (int)(long)v;
+            return v;
         }
 
         public int FieldCount { get { return names.Length; } }
-        public bool HasRows { get { return Inner.HasRows; } }
-        public bool IsClosed { get { return inner == null; } }
+        public bool HasRows { get { return rows.Count > 0; } }
+        // Closing the connection closes its readers.
+        public bool IsClosed { get { return closed || conn.State != ConnectionState.Open || conn.Opened != opened; } }
 
-        SqliteDataReader Inner
+        object[] Current
         {
             get
             {
-                if (inner == null) throw new InvalidOperationException("Invalid attempt to read when the reader is closed.");
-                return inner;
+                if (IsClosed) throw new InvalidOperationException("Invalid attempt to read when the reader is closed.");
+                if (pos < 0 || pos >= rows.Count) throw new InvalidOperationException("No data exists for the row/column.");
+                return rows[pos];
             }
         }
 
         public bool Read()
         {
-            if (done) return false;
-            bool more;
-            try { more = Inner.Read(); }
-            catch (SqliteException ex) { throw OleDbException.From(ex); }
-            // A reader read to its end frees its SQLite statement at once: the program never
-            // closes its readers.
-            if (!more) { Close(); done = true; }
-            return more;
+            if (IsClosed) throw new InvalidOperationException("Invalid attempt to call Read when reader is closed.");
+            if (pos < rows.Count) pos++;
+            return pos < rows.Count;
         }
 
         public object this[int ordinal] { get { return GetValue(ordinal); } }
@@ -74,19 +93,8 @@ namespace System.Data.OleDb
             return i;
         }
 
-        public object GetValue(int ordinal)
-        {
-            SqliteDataReader r = Inner;
-            if (r.IsDBNull(ordinal)) return DBNull.Value;
-            object v;
-            // A text that is no date in a date column comes back as the text.
-            try { v = r.GetValue(ordinal); }
-            catch (FormatException) { v = r.GetString(ordinal); }
-            if (v is long && (long)v >= int.MinValue && (long)v <= int.MaxValue) v = (int)(long)v;
-            return v;
-        }
-
-        public bool IsDBNull(int ordinal) { return Inner.IsDBNull(ordinal); }
+        public object GetValue(int ordinal) { return Current[ordinal]; }
+        public bool IsDBNull(int ordinal) { return Current[ordinal] is DBNull; }
         public string GetString(int ordinal) { return (string)GetValue(ordinal); }
         public int GetInt32(int ordinal) { return Convert.ToInt32(GetValue(ordinal)); }
         public DateTime GetDateTime(int ordinal) { return (DateTime)GetValue(ordinal); }
@@ -94,18 +102,15 @@ namespace System.Data.OleDb
 
         public DataTable GetSchemaTable()
         {
-            DataTable t = Inner.GetSchemaTable();
+            if (IsClosed) throw new InvalidOperationException("Invalid attempt to call GetSchemaTable when reader is closed.");
+            DataTable t = schema();
             for (int i = 0; i < names.Length; i++) t.Rows[i]["ColumnName"] = names[i];
             return t;
         }
 
         public void Close()
         {
-            if (inner == null) return;
-            inner.Close();
-            cmd.Dispose();
-            inner = null;
-            conn.OpenReaders.Remove(this);
+            closed = true;
         }
 
         public void Dispose() { Close(); }

@@ -1,5 +1,4 @@
 using System;
-using System.Data.OleDb;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -21,11 +20,13 @@ namespace CollegePRO.Tests
             return db;
         }
 
-        static OleDbDataReader Row(string sql)
+        // The first row's column reader. (The tests name no OleDb type: the framework's System.Data
+        // holds types of the same names as the stand-in's.)
+        static Func<string, object> Row(string sql)
         {
-            OleDbDataReader r = DB.DBView(sql, db);
+            var r = DB.DBView(sql, db);
             Assert.True(r.Read(), sql);
-            return r;
+            return k => r[k];
         }
 
         // The tables checknewTables makes, with its own statements.
@@ -56,17 +57,17 @@ namespace CollegePRO.Tests
             Assert.True(DB.addSMSLog("10", "0827654321", "Jones K", "Hi"));
             Assert.True(DB.addTrx_LogStudent("5", "6", "Payment", "-123.45", "Self", "202406"));
 
-            OleDbDataReader r = Row("Select * from Email_Logs where LID = 7");
-            Assert.Equal("Subject 1", r["eSubject"].ToString());
-            Assert.Equal("Smith J", r["eRecipients"].ToString());
-            Assert.InRange((DateTime)r["eDate"], before, DateTime.Now);
+            var r = Row("Select * from Email_Logs where LID = 7");
+            Assert.Equal("Subject 1", r("eSubject").ToString());
+            Assert.Equal("Smith J", r("eRecipients").ToString());
+            Assert.InRange((DateTime)r("eDate"), before, DateTime.Now);
             r = Row("Select * from SMS_Logs where LID = 9");
-            Assert.Equal("0821234567", r["Cell"].ToString());
-            Assert.Equal("Hello" + Environment.NewLine + "there", r["Message"].ToString());
-            Assert.Equal("Jones K", Row("Select * from SMS_Logs where LID = 10")["rName"].ToString());
+            Assert.Equal("0821234567", r("Cell").ToString());
+            Assert.Equal("Hello" + Environment.NewLine + "there", r("Message").ToString());
+            Assert.Equal("Jones K", Row("Select * from SMS_Logs where LID = 10")("rName").ToString());
             r = Row("Select * from Trx_Logs where tDate >= #" + DateTime.Today.ToString("dd MMM yyyy") + "#");
-            Assert.Equal(-123.45m, r["tAmount"]);
-            Assert.Equal("Self202406", r["tPayer"].ToString() + r["tBlock"]);
+            Assert.Equal(-123.45m, r("tAmount"));
+            Assert.Equal("Self202406", r("tPayer").ToString() + r("tBlock"));
 
             Assert.Equal(2, DB.getLastID("Email_Logs", path));
             Assert.Equal(0, DB.getLastID("Students", path));
@@ -104,11 +105,23 @@ namespace CollegePRO.Tests
             Assert.Equal("", DB.DBExec("alter table Subjects add column internalexam3 SHORT INT"));
             Assert.True(DB.DBFieldOK("internalexam3", "Subjects"));
 
+            // A form's own connection writes while a reader of DB's is left open, as the program leaves them.
+            // Two connections to the file (DBConn leaves the last one open) both write, while a
+            // reader of the first is left open, as the program leaves them.
+            var pending = DB.DBView("Select * from CollegeDetails", db);
+            var a = DB.j_conn;
+            Assert.True(DB.DBConn(db));
+            Assert.Equal("", DB.DBExec("Insert into Attachments(SID, aFile) Values(4, 'a.pdf')"));
+            DB.j_conn = a;
+            Assert.Equal("", DB.DBExec("Insert into Attachments(SID, aFile) Values(4, 'b.pdf')"));
+            Assert.True(pending.Read());
+            Assert.Equal(2, DB.getnumberofRecords("Attachments", "where SID = 4", db));
+
             var counter = typeof(DB).GetField("dbCounter", BindingFlags.NonPublic | BindingFlags.Static);
             while ((int)counter.GetValue(null) != 99) DB.DBView("Select * from Prices", path);
-            OleDbDataReader held = DB.DBView("Select * from CollegeDetails", path);
-            OleDbConnection first = DB.j_conn;
-            OleDbDataReader r = DB.DBView("Select * from CollegeDetails", path);
+            var held = DB.DBView("Select * from CollegeDetails", path);
+            var first = DB.j_conn;
+            var r = DB.DBView("Select * from CollegeDetails", path);
             Assert.NotSame(first, DB.j_conn);
             Assert.Throws<InvalidOperationException>(() => held.Read());
             Assert.True(r.Read());
@@ -126,33 +139,34 @@ namespace CollegePRO.Tests
             Assert.Equal("", DB.DBExec("Insert into cInvoices (ID, CID, iDesc, iDate, Paid) Values(1, 1, 'Inv', #05 Mar 2024#, False)"));
             Assert.Equal("", DB.DBExec("Insert into cInvoices (CID, iDesc, iDate, Paid) Values(1, 'Inv', #" + new DateTime(2024, 3, 6, 10, 30, 0).ToString() + "#, True)"));
             Assert.Equal("", DB.DBExec("Insert into cInvoices (CID, iDesc, iDate) Values(2, 'x', #2023/12/31#)"));
-            Assert.Equal(new DateTime(2024, 3, 6, 10, 30, 0), Row("Select * from cInvoices where ID = 2")["iDate"]);
-            Assert.Equal("05/03/2024 00:00:00", Row("Select * from cInvoices where iDate = #05 Mar 2024#")["iDate"].ToString());
+            Assert.Equal(new DateTime(2024, 3, 6, 10, 30, 0), Row("Select * from cInvoices where ID = 2")("iDate"));
+            Assert.Equal("05/03/2024 00:00:00", Row("Select * from cInvoices where iDate = #05 Mar 2024#")("iDate").ToString());
             Assert.Equal(2, DB.getnumberofRecords("cInvoices", "where year(iDate) = 2024 and Month(iDate) = 3", db));
             Assert.Equal(2, DB.getnumberofRecords("cInvoices", "where NOT Paid", db));
             Assert.Equal(1, DB.getnumberofRecords("cInvoices", "where Paid = TRUE and iDate > #05 Mar 2024#", db));
-            Assert.Equal("False", Row("Select * from cInvoices where ID = 3")["Paid"].ToString());
+            Assert.Equal("False", Row("Select * from cInvoices where ID = 3")("Paid").ToString());
             Assert.StartsWith("Syntax error in date", DB.DBExec("Update cInvoices set iDate = #???#"));
 
             // A join names the columns both tables have Table.Column; text compares ignore case.
             Assert.Equal("", DB.DBExec("Insert into Companies (ID, CName) Values(1, 'Acme Ltd')"));
-            OleDbDataReader r = Row("Select * from Companies inner join cInvoices on Companies.ID = cInvoices.CID where CName = 'ACME LTD' order by cInvoices.ID desc");
-            Assert.Equal("1", r["Companies.ID"].ToString());
-            Assert.Equal("2", r["Cinvoices.ID"].ToString());
-            Assert.Equal("Acme Ltd", r["cname"].ToString());
-            Assert.Throws<IndexOutOfRangeException>(() => r["ID"]);
+            var r = Row("Select * from Companies inner join cInvoices on Companies.ID = cInvoices.CID where CName = 'ACME LTD' order by cInvoices.ID desc");
+            Assert.Equal("1", r("Companies.ID").ToString());
+            Assert.Equal("2", r("Cinvoices.ID").ToString());
+            Assert.Equal("Acme Ltd", r("cname").ToString());
+            Assert.Throws<IndexOutOfRangeException>(() => r("ID"));
             Assert.Equal("", DB.DBExec("Insert into Students (ID, Surname, Init, Lang) Values(4, 'Adams', 'J', 'E')"));
             Assert.Equal("", DB.DBExec("Insert into Subjects (SID, ExDate, Lang) Values(4, '201711', 'A')"));
             r = Row("Select *, (surname + ' ' + init) as myName from Students inner join Subjects on Students.ID = Subjects.SID where left(exdate,4) = '2017' and Surname like 'a%'");
-            Assert.Equal("Adams J", r["myName"].ToString());
-            Assert.Equal("E", r["students.Lang"].ToString());
-            Assert.Equal("A", r["Subjects.Lang"].ToString());
+            Assert.Equal("Adams J", r("myName").ToString());
+            Assert.Equal("E", r("students.Lang").ToString());
+            Assert.Equal("A", r("Subjects.Lang").ToString());
 
             Assert.Equal("", DB.DBExec("Delete * from cInvoices where CID = 2"));
             Assert.Equal(2, DB.getLastID("cInvoices", db));
             Assert.Equal("", DB.DBExec("Insert into Enquiries(ID, SID, eDate, Enquiry, eAnswer, aDate, eComplete) Values(1, 4, #01 Apr 2024#, 'Q', '', #01 Apr 2024#, FALSE)"));
             Assert.Equal(1, DB.getnumberofRecords("Enquiries", "where not eComplete and Month(aDate) = 4", db));
-            Assert.Throws<OleDbException>(() => DB.DBView("Select Nope from Students", db));
+            Exception ex = Assert.ThrowsAny<Exception>(() => DB.DBView("Select Nope from Students", db));
+            Assert.Equal("System.Data.OleDb.OleDbException", ex.GetType().FullName);
         }
     }
 }
