@@ -1,6 +1,7 @@
 // Stands in for MailBee.NET (namespace MailBee.Mime): the message the Smtp object sends and the Pop3
 // object downloads, with its addresses and attachments. Built on MimeKit's MimeMessage.
 using System;
+using System.IO;
 using System.Collections.Generic;
 using System.Linq;
 using MimeKit;
@@ -47,7 +48,10 @@ namespace MailBee.Mime
             var body = new BodyBuilder();
             if (!string.IsNullOrEmpty(BodyPlainText) || string.IsNullOrEmpty(BodyHtmlText)) body.TextBody = BodyPlainText ?? "";
             if (!string.IsNullOrEmpty(BodyHtmlText)) body.HtmlBody = BodyHtmlText;
-            foreach (string path in Attachments.Paths) body.Attachments.Add(path);
+            // The program's paths use backslashes, which are no separators to Path here: the
+            // attachment is named after the part past the last separator of either kind.
+            foreach (string path in Attachments.Paths)
+                body.Attachments.Add(path.Substring(path.LastIndexOfAny(new[] { '/', '\\' }) + 1), File.ReadAllBytes(path));
             mime.Body = body.ToMessageBody();
             return mime;
         }

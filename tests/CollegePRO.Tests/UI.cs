@@ -23,6 +23,7 @@ namespace CollegePRO.Tests
         public static Action<Form> OnDialog;
         static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
         static readonly HashSet<Form> seen = new HashSet<Form>();
+        static Exception dialogError;
 
         static UI()
         {
@@ -45,8 +46,9 @@ namespace CollegePRO.Tests
             var done = new ManualResetEventSlim();
             work.Add(() =>
             {
-                try { action(); } catch (Exception ex) { error = ex; }
-                finally { Application.DoEvents(); done.Set(); }
+                dialogError = null;
+                try { action(); Application.DoEvents(); } catch (Exception ex) { error = ex; }
+                finally { error = error ?? dialogError; done.Set(); }
             });
             if (!done.Wait(TimeSpan.FromMinutes(2))) throw new TimeoutException("The UI thread did not finish within two minutes");
             if (error != null) throw new Exception("On the UI thread: " + error.Message, error);
@@ -74,8 +76,13 @@ namespace CollegePRO.Tests
                 }
                 else
                 {
-                    OnDialog?.Invoke(f);
-                    if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
+                    // Posted, not run in the tick: a timer does not tick again while its own tick
+                    // runs, so message boxes that the handler opens would never be answered.
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        try { OnDialog?.Invoke(f); } catch (Exception ex) { dialogError = ex; }
+                        if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
+                    }));
                 }
             }
         }
@@ -100,8 +107,9 @@ namespace CollegePRO.Tests
             {
                 var open = new List<Form>();
                 foreach (Form f in Application.OpenForms) open.Add(f);
-                foreach (var f in open) f.Dispose();
-                main?.Dispose();
+                if (main != null) open.Add(main);
+                // Only clean-up: a grid's handler may fail while its form is taken apart.
+                foreach (var f in open) try { f.Dispose(); } catch (Exception) { }
             });
             Reset();
             File.Delete(MainForm.galvolioFolder + MainForm.AppName + "\\" + MainForm.AppName + ".dat");
