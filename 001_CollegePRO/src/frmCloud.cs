@@ -23,6 +23,13 @@ namespace CollegePRO
             sFolder = lPrefix + "/";
             lblCloud.Text = "Cloud folder: " + Gen.mystats[2] + sFolder;
             txtLocalFolder.Text = MainForm.tempFolder;
+            // without a prefix (College Details) there is no folder of the college to work in
+            if (lPrefix.Trim() == "")
+            {
+                lblStatus.Text = "No college prefix in the College Details";
+                btnRefresh.Enabled = btnDownload.Enabled = btnUpload.Enabled = false;
+                return;
+            }
             loadCloudFiles();
         }
 
