@@ -37,9 +37,10 @@ namespace CollegePRO
         {
             if (gPrices.SelectedRows.Count == 0) return;
             int r = gPrices.SelectedRows[0].Index;
-            txtLevel.Text = gPrices[1, r].Value.ToString();
-            txtDesc.Text = gPrices[2, r].Value.ToString();
-            txtPrice.Text = gPrices[3, r].Value.ToString();
+            // the grid may select a row while it is still being filled
+            txtLevel.Text = Convert.ToString(gPrices[1, r].Value);
+            txtDesc.Text = Convert.ToString(gPrices[2, r].Value);
+            txtPrice.Text = Convert.ToString(gPrices[3, r].Value);
         }
         private void btnAdd_Click(object sender, EventArgs e)
         {
