@@ -189,9 +189,8 @@ namespace CollegePRO
                 gP.Columns[3].Name = "s-Code";
                 gP.Columns[4].Name = "Subject";
 
-                // Width 0 together with Visible false keeps the ID column out of sight while its
-                // value stays available in the row.
-                gP.Columns[0].Width = 0;
+                // Visible false keeps the ID column out of sight while its value stays available in
+                // the row (a width below the column's minimum would throw).
                 gP.Columns[1].Width = 200;
                 gP.Columns[2].Width = 130;
                 gP.Columns[3].Width = 100;
