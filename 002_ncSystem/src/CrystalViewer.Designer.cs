@@ -33,7 +33,7 @@ namespace ncSystem
             this.txtReport.ReadOnly = true;
             this.txtReport.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.txtReport.Size = new System.Drawing.Size(760, 500);
-            this.txtReport.TabIndex = 0;
+            this.txtReport.TabIndex = 1;
             this.txtReport.WordWrap = false;
             // 
             // btnClose
@@ -42,7 +42,7 @@ namespace ncSystem
             this.btnClose.Location = new System.Drawing.Point(689, 522);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(83, 27);
-            this.btnClose.TabIndex = 1;
+            this.btnClose.TabIndex = 0;
             this.btnClose.Text = "Close";
             this.btnClose.UseVisualStyleBackColor = true;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
