@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ncSystem;
 using Xunit;
@@ -84,8 +85,7 @@ namespace CollegePRO.Tests
                 f.Show();
                 UI.Call(f, "btnSelectCloudOfferingFile_Click", null, EventArgs.Empty);
                 var list = UI.Get<ListBox>(f, "lCloudEntries");
-                Assert.Equal(1, list.Items.Count);
-                Assert.Equal("202406H_OFF.TXT", list.Items[0]);
+                Assert.Equal(new[] { "202406H_OFF.TXT" }, list.Items.OfType<string>());
                 UI.Call(f, "lCloudEntries_DoubleClick", null, EventArgs.Empty);
                 UI.Get<Button>(f, "btnOfferringsCheck").PerformClick();
                 UI.Get<Button>(f, "btnOfferringsImport").PerformClick();
