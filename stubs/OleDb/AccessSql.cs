@@ -1,7 +1,7 @@
 // Stand-in for the Access database engine (the ACE/Jet OLE DB provider behind System.Data.OleDb):
 // turns the Access SQL the program sends into SQLite SQL. #date# literals become
 // 'yyyy-MM-dd HH:mm:ss' texts (the form every date is stored in), "Delete * from" loses its "*",
-// True/False become 1/0, a "+" beside a text literal joins texts, Left/Right/Year/Month/Day are
+// True/False become 1/0, "&" and a "+" beside a text literal join texts, Left/Right/Year/Month/Day are
 // functions registered here, and CREATE/ALTER TABLE get SQLite types keeping Access behaviour
 // (text compares without regard to case, Yes/No defaults to No, AutoNumber never reuses an ID).
 using System.Collections.Generic;
@@ -118,7 +118,7 @@ namespace System.Data.OleDb
                         break;
                     case K.Sym:
                         int p = Prev(t, i), q = Next(t, i);
-                        if (x.Text == "+" && ((p >= 0 && t[p].Kind == K.Str) || (q < t.Count && t[q].Kind == K.Str))) sb.Append("||");
+                        if (x.Text == "&" || (x.Text == "+" && ((p >= 0 && t[p].Kind == K.Str) || (q < t.Count && t[q].Kind == K.Str)))) sb.Append("||");
                         else sb.Append(x.Text);
                         break;
                     default:

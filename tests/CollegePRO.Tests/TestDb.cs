@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Mono.Data.Sqlite;
 
@@ -14,17 +15,37 @@ namespace CollegePRO.Tests
             string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CollegePRO.sql");
             for (string dir = AppDomain.CurrentDomain.BaseDirectory; !File.Exists(script) && dir != null; dir = Path.GetDirectoryName(dir))
                 script = Path.Combine(dir, "001_CollegePRO", "CollegePRO.sql");
-            if (File.Exists(path)) File.Delete(path);
+            // An earlier test's connections may still be open on the file: it is emptied in place
+            // rather than deleted, so they see the new tables and no journal of theirs meets a new file.
+            try { Run(path, "DROP TABLE [{0}];"); }
+            catch (SqliteException) { File.Delete(path); }
+            Run(path, File.ReadAllText(script));
+            return path;
+        }
+
+        // Runs sql, or with {0} in it, sql once for each table.
+        static void Run(string path, string sql)
+        {
             using (var c = new SqliteConnection("Data Source=" + path + ";Version=3"))
             {
                 c.Open();
+                var text = sql;
+                if (sql.Contains("{0}"))
+                {
+                    text = "";
+                    using (SqliteCommand cmd = c.CreateCommand())
+                    {
+                        cmd.CommandText = "SELECT name FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite_%'";
+                        using (SqliteDataReader r = cmd.ExecuteReader()) while (r.Read()) text += string.Format(sql, r.GetString(0));
+                    }
+                }
+                if (text == "") return;
                 using (SqliteCommand cmd = c.CreateCommand())
                 {
-                    cmd.CommandText = File.ReadAllText(script);
+                    cmd.CommandText = "BEGIN;" + text + "COMMIT;";
                     cmd.ExecuteNonQuery();
                 }
             }
-            return path;
         }
     }
 }
