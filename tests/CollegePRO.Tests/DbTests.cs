@@ -42,6 +42,17 @@ namespace CollegePRO.Tests
         }
 
         [Fact]
+        public void StartMakesTheMissingTablesOnTheOpenConnection()
+        {
+            UI.StartMain(2);
+            Assert.Contains("Created Email_LOGS successfully", UI.Messages);
+            Assert.Contains("Created ENQUIRIES successfully", UI.Messages);
+            Assert.Equal(10, DB.getnumberofRecords("F_Emails", "where eSubject like '% Subject %'", MainForm.jMainDB));
+            Assert.Equal(10, DB.getnumberofRecords("F_SMSe", MainForm.jMainDB));
+            Assert.True(DB.DBFieldOK("tAmount", "Trx_Logs"));
+        }
+
+        [Fact]
         public void LogWritersBackupPasswordsAndCounts()
         {
             string path = Open();
@@ -124,6 +135,8 @@ namespace CollegePRO.Tests
             var r = DB.DBView("Select * from CollegeDetails", path);
             Assert.NotSame(first, DB.j_conn);
             Assert.Throws<InvalidOperationException>(() => held.Read());
+            UI.Run(DB.showCounters);
+            Assert.StartsWith("Table counter = 0" + Environment.NewLine + "Reset counter = ", UI.Messages[UI.Messages.Count - 1]);
             Assert.True(r.Read());
             Assert.Equal("127.0.0.1", r["D11"].ToString());
             Assert.Equal("sms@localhost", Gen.Encrypt2Text(r["D4"].ToString()));
