@@ -133,6 +133,41 @@ namespace CollegePRO.Tests
             return main;
         }
 
+        /// <summary>
+        /// StartMain with one student (Acc 5, Sipho Adams) who has one invoice (ID 3) in block
+        /// 202406, listed in the students grid.
+        /// </summary>
+        public static MainForm StartWithStudent(int level)
+        {
+            var main = StartMain(level);
+            Exec("Insert into Students(ID, IDNo, Title, SName, Init, Surname, CallName, Bdate, Email, Lang, Race, SNo, PostalCode, Apprentice, TelW, TelH, Cell, Fax, sAddress, Comment, Gender) " +
+                 "Values(5, '9001015009087', 'Mr', 'Sipho', 'S', 'Adams', 'Sipho', #01 Jan 1990#, 'sipho@college.example', 'E', 'B', '0000000050001', '2000', '4', '.', '.', '082 111 2222', '.', '1 Main Road', '', 'M')");
+            Exec("Insert into SInvoices(ID, SID, iDesc, iDate, Paid, ExDate) Values(3, 5, 'Block 202406', #01 Jun 2024#, False, '202406')");
+            Run(() => Call(main, "Fill_Students", "Select * from Students where Surname like 'A%' order by Surname, Init"));
+            return main;
+        }
+
+        /// <summary>The first column of the first row the query gives, or null.</summary>
+        public static string Q(string sql)
+        {
+            var r = DB.DBView(sql, MainForm.jMainDB);
+            return r.Read() ? r[0].ToString() : null;
+        }
+
+        public static void Exec(string sql) => Xunit.Assert.Equal("", DB.DBExec(sql));
+
+        /// <summary>Types text into a control of a form (found by name, at any depth).</summary>
+        public static void Set(Form f, string name, string text) => f.Controls.Find(name, true)[0].Text = text;
+
+        /// <summary>Clicks a button of a form (inside a dialog handler or Run).</summary>
+        public static void Press(Form f, string name) => ((Button)f.Controls.Find(name, true)[0]).PerformClick();
+
+        /// <summary>Clicks a menu item or tool strip button of a form, on the UI thread.</summary>
+        public static void Click(Form f, string item) => Run(() => Get<ToolStripItem>(f, item).PerformClick());
+
+        /// <summary>Runs a form's event handler on the UI thread, for controls a test cannot click.</summary>
+        public static void Handler(Form f, string name) => Run(() => Call(f, name, null, EventArgs.Empty));
+
         /// <summary>Calls a private method of the program.</summary>
         public static object Call(object target, string method, params object[] args)
         {
