@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using MimeKit;
 using ncSystem;
 using Xunit;
+using static CollegePRO.Tests.UI;
 
 namespace CollegePRO.Tests
 {
@@ -18,20 +19,6 @@ namespace CollegePRO.Tests
         const string Gateway = "[un=college-sms][pw=sms-pass][ack=1][fwdmo=1]";
         static DateTime since;
         static string cell, email, tok;
-
-        static string Q(string sql)
-        {
-            var r = DB.DBView(sql, MainForm.jMainDB);
-            return r.Read() ? r[0].ToString() : null;
-        }
-
-        static void Exec(string sql) => Assert.Equal("", DB.DBExec(sql));
-
-        static void Set(Form f, string name, string text) => f.Controls.Find(name, true)[0].Text = text;
-
-        static void Click(Form f, string item) => UI.Run(() => UI.Get<ToolStripItem>(f, item).PerformClick());
-
-        static void Handler(Form f, string name) => UI.Run(() => UI.Call(f, name, null, EventArgs.Empty));
 
         // Student Acc 5, Sipho Adams, with invoice 3 for one subject, selected in the students grid.
         // His cell number and address are new for each test, so the shared mailboxes hold nothing

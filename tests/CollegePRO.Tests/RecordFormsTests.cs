@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using ncSystem;
 using Xunit;
+using static CollegePRO.Tests.UI;
 
 namespace CollegePRO.Tests
 {
@@ -10,32 +11,7 @@ namespace CollegePRO.Tests
     // each opened by MainForm's own menu item or button, filled and saved, and the database read back.
     public class RecordFormsTests
     {
-        static string Q(string sql)
-        {
-            var r = DB.DBView(sql, MainForm.jMainDB);
-            return r.Read() ? r[0].ToString() : null;
-        }
-
-        static void Exec(string sql) => Assert.Equal("", DB.DBExec(sql));
-
-        static void Set(Form f, string name, string text) => f.Controls.Find(name, true)[0].Text = text;
-
-        static void Press(Form f, string name) => ((Button)f.Controls.Find(name, true)[0]).PerformClick();
-
-        static void Click(MainForm main, string item) => UI.Run(() => UI.Get<ToolStripItem>(main, item).PerformClick());
-
         static DataGridView Grid(MainForm main, string name) => UI.Get<DataGridView>(main, name);
-
-        // One student (Acc 5) with one invoice (ID 3) in block 202406, listed in the students grid.
-        static MainForm WithStudent(int level)
-        {
-            var main = UI.StartMain(level);
-            Exec("Insert into Students(ID, IDNo, Title, SName, Init, Surname, CallName, Bdate, Email, Lang, Race, SNo, PostalCode, Apprentice, TelW, TelH, Cell, Fax, sAddress, Comment, Gender) " +
-                 "Values(5, '9001015009087', 'Mr', 'Sipho', 'S', 'Adams', 'Sipho', #01 Jan 1990#, 'sipho@college.example', 'E', 'B', '0000000050001', '2000', '4', '.', '.', '082 111 2222', '.', '1 Main Road', '', 'M')");
-            Exec("Insert into SInvoices(ID, SID, iDesc, iDate, Paid, ExDate) Values(3, 5, 'Block 202406', #01 Jun 2024#, False, '202406')");
-            UI.Run(() => UI.Call(main, "Fill_Students", "Select * from Students where Surname like 'A%' order by Surname, Init"));
-            return main;
-        }
 
         [Fact]
         public void AddStudentRefusesAnEmptySurnameThenSavesWithTheNextIdAndStudentNumber()
@@ -61,7 +37,7 @@ namespace CollegePRO.Tests
         [Fact]
         public void EditStudentUpdatesTheRowAndTheGrid()
         {
-            var main = WithStudent(1);
+            var main = StartWithStudent(1);
             UI.OnDialog = f => { Set(f, "txtSurname", "Adamson"); Set(f, "txtCell", "083 999 0000"); Press(f, "btnSave"); };
             Click(main, "editSelectedStudentToolStripMenuItem");
             Assert.Equal("083 999 0000", Q("Select Cell from Students where ID = 5 and Surname = 'Adamson' and SName = 'Sipho' and SNo = '0000000050001'"));
@@ -73,7 +49,7 @@ namespace CollegePRO.Tests
         [Fact]
         public void StudentAttachmentIsCopiedRecordedAndFlagged()
         {
-            var main = WithStudent(1);
+            var main = StartWithStudent(1);
             string doc = Path.Combine(Path.GetTempPath(), "id-copy.pdf");
             File.WriteAllText(doc, "ID copy");
             File.Delete(MainForm.aFolder + "5_id-copy.pdf");
@@ -87,7 +63,7 @@ namespace CollegePRO.Tests
         [Fact]
         public void SubjectIsAddedToAnInvoiceAtItsPriceThenEdited()
         {
-            var main = WithStudent(1);
+            var main = StartWithStudent(1);
             Exec("Insert into dSubjects(ID, CourseNo, ExDate, MinSub, MaxSub, cAfr, cEng, SubjectNo, SubjectActive, sMin, sAfr, sEng, ExamDate, PaperNum, PaperType, Future1) " +
                  "Values('00016040210000040004202406', '0000004000', '202406', 3, 4, '', 'N4 Business Management', '0001604021', True, 40, '', 'Entrepreneurship N4', #12 Jun 2024 09:00#, '01', '', '')");
             Exec("Insert into Prices(sLevel, iDesc, Price) Values('N4', 'Subject', 1450)");

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ClosedXML.Excel;
 using ncSystem;
 using Xunit;
+using static CollegePRO.Tests.UI;
 
 namespace CollegePRO.Tests
 {
@@ -13,17 +14,8 @@ namespace CollegePRO.Tests
     // the grid, the database, the exported report files and the mailboxes read back.
     public class ReportingTests
     {
-        static string Q(string sql)
-        {
-            var r = DB.DBView(sql, MainForm.jMainDB);
-            return r.Read() ? r[0].ToString() : null;
-        }
-
-        static void Exec(string sql) => Assert.Equal("", DB.DBExec(sql));
 
         static void Click(Form f, string item) => UI.Get<ToolStripItem>(f, item).PerformClick();
-
-        static void Press(Form f, string button) => UI.Get<Button>(f, button).PerformClick();
 
         static DataGridView Grid(frmReporting f) => UI.Get<DataGridView>(f, "gP");
 

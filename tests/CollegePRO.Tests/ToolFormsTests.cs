@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using ncSystem;
 using Xunit;
+using static CollegePRO.Tests.UI;
 
 namespace CollegePRO.Tests
 {
@@ -16,19 +17,8 @@ namespace CollegePRO.Tests
     // read back.
     public class ToolFormsTests
     {
-        static string Q(string sql)
-        {
-            var r = DB.DBView(sql, MainForm.jMainDB);
-            return r.Read() ? r[0].ToString() : null;
-        }
-
-        static void Exec(string sql) => Assert.Equal("", DB.DBExec(sql));
 
         static Control C(Form f, string name) => f.Controls.Find(name, true)[0];
-
-        static void Set(Form f, string name, string text) => C(f, name).Text = text;
-
-        static void Press(Form f, string name) => ((Button)C(f, name)).PerformClick();
 
         static void Pick(Form f, string name, int index) => ((ComboBox)C(f, name)).SelectedIndex = index;
 
