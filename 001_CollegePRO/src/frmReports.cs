@@ -1029,7 +1029,6 @@ namespace CollegePRO
                     gData.RowCount++;
                     if (gData.RowCount==15) gData[1, gData.RowCount - 1].Value = "Born before: " + myYear.ToString();
                     else gData[1, gData.RowCount - 1].Value = "Born in: 19" + i.ToString(); 
-                    gData[1, gData.RowCount - 1].Value = "Born in: 19" + i.ToString();
                     gData[2, gData.RowCount - 1].Value = myYears[i].ToString();
                 }
             }
