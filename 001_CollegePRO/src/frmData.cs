@@ -1437,7 +1437,7 @@ namespace CollegePRO
                 sStudent = gExcel[0, i].Value.ToString();
                 sIDB = gExcel[4, i].Value.ToString().PadLeft(10, zeros);
                 sIDB = sIDB.Substring(0, 9) + "1";
-                for (int j = 1; j <= 5; j++)
+                for (int j = 1; j < 5; j++)
                 {
                     iCol = 6 + (j - 1) * 2;
                     sSubject = gExcel[iCol, i].Value.ToString().Trim();
@@ -1470,7 +1470,7 @@ namespace CollegePRO
                                 sDate = "???";
                             mySQL = "Insert into Subjects(SID, IID, CourseNo, ExDate, MinSub, MaxSub, cAfr, cEng, SubjectNo, SubjectActive, sMin, sAfr, sEng, ExamDate, Mark, Present, Amount, Lang, Att, RMark, EMark, Future1, FOS, PNum, TOM, Exam, PaidExam, TakeTest, ExamAmount, Result) Values(" +
                                 sStudent + ", " +
-                                sStudent + ", '" +
+                                gExcel[14, i].Value + ", '" +
                                 dr1["CourseNo"].ToString() + "', '" +
                                 dr1["ExDate"].ToString() + "', " +
                                 dr1["MinSub"].ToString() + ", " +
