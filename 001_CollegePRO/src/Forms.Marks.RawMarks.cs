@@ -57,8 +57,7 @@ namespace CollegePRO
         bool checkValidMarks()
         {
             int m;
-            // This checks columns 4 to 9 (R1, R2, R3, Term, IE1, IE2), including hidden ones. It
-            // needs the ten-column layout, because the NCV grid has only eight columns.
+            // This checks columns 4 to 9 (R1, R2, R3, Term, IE1, IE2), including hidden ones.
             for (int t = 4; t <= 9; t++)
             {
                 for (int y = 0; y < gMarks.RowCount; y++)
@@ -246,9 +245,9 @@ namespace CollegePRO
             //NCV marks entry grid only.
             if (sFOS == "NCV")
             {
-                // The NCV grid has only columns 0 to 7. Code that later touches columns 8 and 9
-                // depends on the non-NCV layout.
-                gMarks.ColumnCount = 8;
+                // Columns 8 and 9 (the internal exams) are kept for NCV too, because the load, the
+                // mark check and the save read them for every grid.
+                gMarks.ColumnCount = 10;
                 gMarks.GridColor = Color.Blue;
                 gMarks.Columns[0].Name = "SID";
                 gMarks.Columns[0].Visible = false;
@@ -363,8 +362,7 @@ namespace CollegePRO
                 gMarks[5, iRow].Value = dr["RMark2"].ToString();
                 gMarks[6, iRow].Value = dr["RMark3"].ToString();
                 gMarks[7, iRow].Value = dr["Mark"].ToString();
-                // The internal exam columns are filled here, but the NCV grid has only eight
-                // columns, so these two assignments need the ten-column layout.
+                // The internal exam columns are filled here for every field of study.
                 gMarks[8, iRow].Value = dr["internalexam1"].ToString();
                 gMarks[9, iRow].Value = dr["internalexam2"].ToString();
                 
