@@ -172,10 +172,10 @@ namespace CollegePRO
             // resize columns
             for (int index = 0; index <= 4; index++)
             {
-                // Each saved width applies only when its matching setting is positive. For column
-                // 2, for example, jLocal[85] is checked and jLocal[11] supplies the width.
+                // Each saved width applies only when it is positive. For column 2, for example,
+                // jLocal[85] is checked and supplies the width.
                 if (ncSystem.Gen.StrInt(MainForm.jLocal[index + 83]) > 0)
-                    gInbox.Columns[index].Width = ncSystem.Gen.StrInt(MainForm.jLocal[index + 9]);
+                    gInbox.Columns[index].Width = ncSystem.Gen.StrInt(MainForm.jLocal[index + 83]);
             }
             gInbox.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             gInbox.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
