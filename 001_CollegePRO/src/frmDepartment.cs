@@ -228,13 +228,13 @@ namespace CollegePRO
 
                 if (dr["cCentre3"].ToString() != "")
                     {
-                    cCentresEntries.Items.Add(new ncSystem.itemData(dr["cCentre3"].ToString() + " (" + dr["cCentre3No"].ToString() + ")", 0, dr["cCentre3No"].ToString()));
+                    cCentresEntries.Items.Add(new ncSystem.itemData(dr["cCentre3"].ToString() + " (" + dr["cCentre3No"].ToString() + ")", 0, dr["cCentre3No"].ToString(), dr["cCentre3"].ToString()));
                     cCentresMarks.Items.Add(new ncSystem.itemData(dr["cCentre3"].ToString() + " (" + dr["cCentre3No"].ToString() + ")", 0, dr["cCentre3No"].ToString(), dr["cCentre3"].ToString()));
                     }
 
                 if (dr["cCentre4"].ToString() != "")
                     {
-                    cCentresEntries.Items.Add(new ncSystem.itemData(dr["cCentre4"].ToString() + " (" + dr["cCentre4No"].ToString() + ")", 0, dr["cCentre4No"].ToString()));
+                    cCentresEntries.Items.Add(new ncSystem.itemData(dr["cCentre4"].ToString() + " (" + dr["cCentre4No"].ToString() + ")", 0, dr["cCentre4No"].ToString(), dr["cCentre4"].ToString()));
                     cCentresMarks.Items.Add(new ncSystem.itemData(dr["cCentre4"].ToString() + " (" + dr["cCentre4No"].ToString() + ")", 0, dr["cCentre4No"].ToString(), dr["cCentre4"].ToString()));
                     }
 
