@@ -157,6 +157,23 @@ namespace CollegePRO.Tests
         }
 
         [Fact]
+        public void EntriesForTheThirdCentreCarryItsName()
+        {
+            var main = Seed();
+            UI.Exec("Update CollegeDetails set cCentre3 = 'THIRD CAMPUS', cCentre3No = '0399990003' where ID = 1");
+            UI.Exec("Update Subjects set Exam = '0399990003 THIRD CAMPUS' where ID = 11");
+            Dept(main, "tabPage2", d =>
+            {
+                UI.Get<RadioButton>(d, "radBUSS").Checked = true;
+                UI.Get<ComboBox>(d, "cBlockEntries").SelectedIndex = 0;
+                UI.Get<ComboBox>(d, "cCentresEntries").SelectedIndex = 2;
+                Press(d, "btnExportEntries_Internal");
+                Assert.StartsWith("10003S1" + Block.Substring(3, 1) + "E.TXTTHIRD CAMPUS", UI.Get<ListBox>(d, "lExpEntries").Items[0].ToString());
+            });
+            Assert.Equal(new[] { "Finish" }, UI.Messages);
+        }
+
+        [Fact]
         public void MarksFilesForTheCollegeAndOutsideStudentsAreSaved()
         {
             var main = Seed();
