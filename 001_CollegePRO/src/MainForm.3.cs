@@ -365,7 +365,7 @@ namespace CollegePRO
             if (SIDs != "")
             {
                 SIDs = SIDs.Substring(1);
-                MySQL = "Select ID, SID from Attachments where SID in (" + Gen.StrInt(SIDs) + ")";
+                MySQL = "Select ID, SID from Attachments where SID in (" + SIDs + ")";
 
                 j_dr = DB.DBView(MySQL, jMainDB);
                 while (j_dr.Read())
@@ -380,7 +380,7 @@ namespace CollegePRO
                         }
                     }
 
-                MySQL = "Select ID, SID from sinvoices where SID in (" + Gen.StrInt(SIDs) + ") and NOT Paid";
+                MySQL = "Select ID, SID from sinvoices where SID in (" + SIDs + ") and NOT Paid";
                 j_dr = DB.DBView(MySQL, jMainDB);
                 while (j_dr.Read())
                     for (int x = 0; x < gStudents.RowCount; x++)
