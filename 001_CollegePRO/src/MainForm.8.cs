@@ -37,12 +37,10 @@ namespace CollegePRO
                         MessageBox.Show("Select year from 2017", "Invalid year");
                         return;
                     }
-                    // With a subject given, this branch compares the whole ExDate to the 4-digit
-                    // year rather than its left four characters.
                     if (tstxtShowSubject.Text == "")
                         MySQL = "Select * from Students inner join subjects on subjects.SID = Students.ID where left(ExDate,4) = \'" + i.ToString() + "\' and surname like \'" + SqlText(tsSearch.Text) + "%\'";
                     else
-                        MySQL = "Select * from Students inner join subjects on subjects.SID = Students.ID where ExDate = \'" + i.ToString() + "\' and SubjectNo like \'%" + SqlText(tstxtShowSubject.Text) + "%\' and surname like \'" + SqlText(tsSearch.Text) + "%\'";
+                        MySQL = "Select * from Students inner join subjects on subjects.SID = Students.ID where left(ExDate,4) = \'" + i.ToString() + "\' and SubjectNo like \'%" + SqlText(tstxtShowSubject.Text) + "%\' and surname like \'" + SqlText(tsSearch.Text) + "%\'";
                 }
                 else if (tstxtShowYear.Text.Length == 6)
                 {
