@@ -285,14 +285,15 @@ namespace CollegePRO.Tests
         }
 
         [Fact]
-        public void ImportStudentsXlsxCopiesStudentsWithTheirInvoices()
+        public void ImportStudentsXlsxReplacesTheStudentsWithTheSheetsAndInvoicesThem()
         {
-            var f = Open();
+            var f = Open(Stu + "5, '1', 'Old', 'Old', 'O', 'O')");
             string file = Xlsx("|Mr|Naidoo|Priya Devi|9801010800084|S123|||||I|Female||PO Box 9|1 Long St|Pietermaritzburg|3201|||031 555 1234|0825551234|priya@school.example".Split('|'));
-            Run(() => Set(f, "txtFN_ImportStudents", file));
+            Run(() => { Set(f, "txtFN_ImportStudents", file); C<CheckBox>(f, "chkDelStudents_ImportStudents").Checked = true; });
             B(f, "btnReadExcel_ImportStudents", "btnImportStudents");
             Assert.Equal("Miss|Priya Devi|PD|Naidoo|Priya|F|I|S123|3201|0825551234|1 Long St Pietermaritzburg", Q("Select Title & '|' & SName & '|' & Init & '|' & Surname & '|' & CallName & '|' & Gender & '|' & Race & '|' & SNo & '|' & PostalCode & '|' & Cell & '|' & sAddress from Students where IDNo = '9801010800084'"));
             Assert.StartsWith("01/01/1998", Q("Select Bdate from Students"));
+            Assert.Equal("1", Q("Select count(*) from Students"));
             Assert.Equal("Block 201711", Q("Select iDesc from SInvoices where SID = (Select ID from Students)"));
         }
 
