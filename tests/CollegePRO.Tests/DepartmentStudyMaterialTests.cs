@@ -226,11 +226,13 @@ namespace CollegePRO.Tests
         }
 
         [Fact]
-        public void FinalMarksFileIsEvaluatedAndStudentsNotInTheDatabaseListed()
+        public void FinalMarksFileIsEvaluatedAndStudentsNotInTheDatabaseListedAndOpenedInExcel()
         {
             var main = Seed();
             DSubject(Block, "12 Jun 2026 09:00");
             string file = FinalMarks(Student(IDNo, "ADAMS S", "01604021000103508000"), Student("8802025009088", "BOTHA T", "01604021000106501000"));
+            var shown = new StringWriter();
+            var keep = Console.Out;
             Dept(main, "tabPage6", d =>
             {
                 UI.Get<Label>(d, "lblFinalMarksFN").Text = file;
@@ -242,8 +244,12 @@ namespace CollegePRO.Tests
                 Press(d, "btnCloseInvestigate");
                 Press(d, "btnListStudents");
                 Assert.Equal(new[] { "8802025009088\tBOTHA T" }, UI.Get<ListBox>(d, "lFinalMarks").Items.Cast<string>());
+                Console.SetOut(shown);
+                try { Press(d, "btnOpenFinalMarksInExcel"); } finally { Console.SetOut(keep); }
             });
             Assert.Equal(new[] { "Finish with list" }, UI.Messages);
+            using (var wb = new XLWorkbook(shown.ToString().Trim()))
+                Assert.Equal(new[] { "Final Marks: " + file, "8802025009088", "BOTHA T" }, new[] { "A1", "A2", "B2" }.Select(c => wb.Worksheet(1).Cell(c).GetString()));
         }
 
         [Fact]
