@@ -56,7 +56,8 @@ namespace System.Data.OleDb
                 if (char.IsWhiteSpace(c)) { while (j < n && char.IsWhiteSpace(sql[j])) j++; k = K.Space; }
                 else if (c == '\'' || c == '"')
                 {
-                    while (j < n && (sql[j] != c || (j + 1 < n && sql[j + 1] == c && j++ >= 0))) j++;
+                    // A doubled quote stays inside the literal.
+                    while (j < n && (sql[j] != c || (j + 1 < n && sql[j + 1] == c))) j += sql[j] == c ? 2 : 1;
                     j = Math.Min(j + 1, n); k = K.Str;
                 }
                 else if (c == '#') { while (j < n && sql[j] != '#') j++; j = Math.Min(j + 1, n); k = K.Date; }

@@ -161,16 +161,16 @@ namespace CollegePRO.Tests
             Assert.StartsWith("Syntax error in date", DB.DBExec("Update cInvoices set iDate = #???#"));
 
             // A join names the columns both tables have Table.Column; text compares ignore case.
-            Assert.Equal("", DB.DBExec("Insert into Companies (ID, CName) Values(1, 'Acme Ltd')"));
-            var r = Row("Select * from Companies inner join cInvoices on Companies.ID = cInvoices.CID where CName = 'ACME LTD' order by cInvoices.ID desc");
+            Assert.Equal("", DB.DBExec("Insert into Companies (ID, CName) Values(1, 'Acme''s & Co')"));
+            var r = Row("Select * from Companies inner join cInvoices on Companies.ID = cInvoices.CID where CName = 'ACME''S & CO' order by cInvoices.ID desc");
             Assert.Equal("1", r("Companies.ID").ToString());
             Assert.Equal("2", r("Cinvoices.ID").ToString());
-            Assert.Equal("Acme Ltd", r("cname").ToString());
+            Assert.Equal("Acme's & Co", r("cname").ToString());
             Assert.Throws<IndexOutOfRangeException>(() => r("ID"));
             Assert.Equal("", DB.DBExec("Insert into Students (ID, Surname, Init, Lang) Values(4, 'Adams', 'J', 'E')"));
             Assert.Equal("", DB.DBExec("Insert into Subjects (SID, ExDate, Lang) Values(4, '201711', 'A')"));
-            r = Row("Select *, (surname + ' ' + init) as myName from Students inner join Subjects on Students.ID = Subjects.SID where left(exdate,4) = '2017' and Surname like 'a%'");
-            Assert.Equal("Adams J", r("myName").ToString());
+            r = Row("Select *, (surname + ' ' + init & '.') as myName from Students inner join Subjects on Students.ID = Subjects.SID where left(exdate,4) = '2017' and Surname like 'a%'");
+            Assert.Equal("Adams J.", r("myName").ToString());
             Assert.Equal("E", r("students.Lang").ToString());
             Assert.Equal("A", r("Subjects.Lang").ToString());
 
