@@ -12,6 +12,7 @@ namespace CollegePRO.Tests
         public static string Fresh(string path = null)
         {
             if (path == null) path = Path.Combine(Path.GetTempPath(), "CollegePRO-" + Guid.NewGuid().ToString("N") + ".accdb");
+            if (Path.DirectorySeparatorChar == '/') path = path.Replace('\\', '/');
             string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CollegePRO.sql");
             for (string dir = AppDomain.CurrentDomain.BaseDirectory; !File.Exists(script) && dir != null; dir = Path.GetDirectoryName(dir))
                 script = Path.Combine(dir, "001_CollegePRO", "CollegePRO.sql");
