@@ -104,6 +104,7 @@ namespace CollegePRO.Tests
         public void TableFieldChecksAndTheReconnectOnThe101stView()
         {
             string path = Open();
+            Assert.Equal(System.Data.ConnectionState.Open, DB.DBConnSQL(path).State);
             Assert.True(DB.DBTableOK("students"));
             Assert.False(DB.DBTableOK("Email_LOGS"));
             Assert.True(DB.DBFieldOK("sname", "Students"));
