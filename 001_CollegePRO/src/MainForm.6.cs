@@ -120,7 +120,7 @@ namespace CollegePRO
                 else
                     MessageBox.Show("Error while setting PAID flag for invoice: " + lInvID, "Contact your administrator");
             }
-            else if (ltotFee > 0 && ltotPaid >= ltotFee)
+            else if (ltotFee > 0 && -ltotPaid >= ltotFee)
             {
                 MySQL = "Update sinvoices set PAID = True where ID = " + lInvID;
                 MySQL = DB.DBExec(MySQL);
