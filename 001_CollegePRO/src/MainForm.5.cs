@@ -119,7 +119,7 @@ namespace CollegePRO
                 if (((itemData)lCompInvoices.Items[i])._itemData == -1)           // add item to DB
                 {
                     cTemp = ((itemData)lCompInvoices.Items[i])._item;
-                    cTemp = Gen.Left(cTemp, cTemp.IndexOf("(") - 2);
+                    cTemp = Gen.Left(cTemp, cTemp.IndexOf("(") - 1);
                     MySQL = "Insert into CItems (CID, IID, Student, Amount, sIDNo) Values(" + lblCompInvID.Text + ", " + ((itemData)lCompInvoices.Items[i])._itemString2 + ", '" + cTemp.Replace("'", "''") + "', 0,'" + ((itemData)lCompInvoices.Items[i])._itemString3 + "')";
                     MySQL = DB.DBExec(MySQL);
                     if (MySQL != "") { MessageBox.Show(MySQL, "Data error"); return; }
