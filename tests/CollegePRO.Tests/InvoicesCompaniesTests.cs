@@ -319,6 +319,10 @@ namespace CollegePRO.Tests
             Assert.Equal("1", Q("Select count(*) from dSubjects where ID = 'B' and ExamDate = #20 Jun 2024# and Future1 = #21 Jun 2024#"));
             Assert.Equal("1", Q("Select count(*) from Subjects where ID = 11 and ExamDate = #20 Jun 2024#"));
             Assert.Equal(new[] { "20 Jun 2024", "21 Jun 2024" }, new[] { Cell(main, "gDeptSubjects", 6, 0), Cell(main, "gDeptSubjects", 7, 0) });
+
+            Run(() => Get<RadioButton>(main, "radYear").Checked = true);
+            Handler(main, "cExam_SelectedIndexChanged");
+            Assert.Equal(new[] { "11", "Mechanotechnology N4", "20 Jun 2024" }, new[] { 0, 5, 6 }.Select(c => Cell(main, "gDeptSubjects", c, 0)));
         }
     }
 }
