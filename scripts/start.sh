@@ -10,6 +10,9 @@ out=001_CollegePRO/bin/Debug/net48
 bash scripts/mail-servers.sh
 bash scripts/services.sh
 mkdir -p "$out/c:/temp"
+# College Details shows jMainDir + "\Logo.jpg"; Mono's image loader takes that backslash path
+# literally, so a link of that name points at the logo.
+ln -sf "$PWD/$out/Logo.jpg" "$PWD/$out\\\\Logo.jpg"
 cd $out
 export LANG=en_GB.UTF-8 MONO_IOMAP=all
 if [ -n "${DISPLAY:-}" ]; then exec mono CollegePRO.exe; else exec xvfb-run -a mono CollegePRO.exe; fi
