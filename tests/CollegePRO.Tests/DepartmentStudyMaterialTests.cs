@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using ClosedXML.Excel;
 using ncSystem;
 using Xunit;
+using static CollegePRO.Tests.UI;
 
 namespace CollegePRO.Tests
 {
@@ -17,8 +18,6 @@ namespace CollegePRO.Tests
     {
         static readonly string Block = DateTime.Today.Year + "06";
         const string IDNo = "9001015009087";
-
-        static void Press(Form f, string button) => UI.Get<Button>(f, button).PerformClick();
 
         static MainForm Seed()
         {

@@ -17,24 +17,9 @@ namespace CollegePRO.Tests
     // read back.
     public class ToolFormsTests
     {
-
         static Control C(Form f, string name) => f.Controls.Find(name, true)[0];
 
         static void Pick(Form f, string name, int index) => ((ComboBox)C(f, name)).SelectedIndex = index;
-
-        static void Click(MainForm main, string item) => Checked(() => UI.Get<ToolStripItem>(main, item).PerformClick());
-
-        static void Handler(MainForm main, string handler) => Checked(() => UI.Call(main, handler, null, EventArgs.Empty));
-
-        // An assertion failing inside a dialog is rethrown here, once the dialog has closed.
-        static Exception dialogError;
-        static void Dialog(Action<Form> fill) => UI.OnDialog = f => { try { fill(f); } catch (Exception ex) { dialogError = ex; } };
-        static void Checked(Action a)
-        {
-            dialogError = null;
-            UI.Run(a);
-            if (dialogError != null) throw new Exception("In the dialog: " + dialogError.Message, dialogError);
-        }
 
         // The gate refuses one level below, then the level is raised the way Login would.
         static MainForm Gated(string item, int level)
@@ -72,7 +57,7 @@ namespace CollegePRO.Tests
             var main = Gated("calculateTermMarksFromRawMarksToolStripMenuItem", 2);
             Seed();
             Exec("Update Subjects set RMark2 = 120 where ID = 12");
-            Dialog(f => { Pick(f, "cExam", 0); Pick(f, "cSubjects", 0); Press(f, "btnCalculate"); });
+            OnDialog = f => { Pick(f, "cExam", 0); Pick(f, "cSubjects", 0); Press(f, "btnCalculate"); };
             Click(main, "calculateTermMarksFromRawMarksToolStripMenuItem");
             Assert.Contains("Invalid mark R2 for 9102025009088 Botha (Entrepreneurship N4)", UI.Messages);
             Assert.Equal("0", Q("Select sum(Mark) from Subjects where ID in (11, 12, 13)"));
@@ -93,7 +78,7 @@ namespace CollegePRO.Tests
         {
             var main = UI.StartMain(1);
             Seed();
-            Dialog(f =>
+            OnDialog = f =>
             {
                 Pick(f, "cExam", 0);
                 ((ComboBox)C(f, "cSubjects")).SelectedItem = "Entrepreneurship N4";
@@ -101,7 +86,7 @@ namespace CollegePRO.Tests
                 Assert.Equal(new object[] { "Adams", "Full time", "Botha", "Part time" }, new[] { g[2, 0].Value, g[4, 0].Value, g[2, 1].Value, g[4, 1].Value });
                 g[5, 1].Value = true;
                 Press(f, "btnSave");
-            });
+            };
             Handler(main, "attendanceRegisterToolStripMenuItem_Click");   // the menu item is hidden
             Assert.Equal("True", Q("Select Present from Subjects where ID = 12"));
             Assert.Equal("False", Q("Select Present from Subjects where ID = 11"));
@@ -111,7 +96,7 @@ namespace CollegePRO.Tests
         public void StudyMaterialStockIsAddedReceivedAndEdited()
         {
             var main = UI.StartMain(1);
-            Dialog(f =>
+            OnDialog = f =>
             {
                 Set(f, "txtCode", "EN4"); Set(f, "txtTitle", "Entrepreneurship N4 Textbook"); Set(f, "txtLevel", "N4"); Set(f, "txtQTY", "10");
                 Press(f, "btnAdd");
@@ -121,7 +106,7 @@ namespace CollegePRO.Tests
                 ((ListBox)C(f, "lStock")).SelectedIndex = 0;
                 Set(f, "txtTitle", "Entrepreneurship N4 Student Book");
                 Press(f, "btnUpdate");
-            });
+            };
             Click(main, "studyMaterialManagementToolStripMenuItem");
             Assert.Equal("15", Q("Select sQTY from Stock where sCode = 'EN4' and sLevel = 'N4' and sTitle = 'Entrepreneurship N4 Student Book'"));
             Assert.Equal("1", Q("Select count(*) from Stock"));
@@ -134,7 +119,7 @@ namespace CollegePRO.Tests
             string folder = "c:/" + MainForm.AppName + "/Backup/";
             Func<DateTime, string> backup = t => folder + MainForm.AppName + "_" + t.ToString("yyyyMMdd_HHmm") + ".accdb";
             DateTime start = DateTime.Now;
-            Dialog(f => { ((CheckBox)C(f, "chkBackup")).Checked = true; Press(f, "btnSave"); Press(f, "btnBackupNow"); });
+            OnDialog = f => { ((CheckBox)C(f, "chkBackup")).Checked = true; Press(f, "btnSave"); Press(f, "btnBackupNow"); };
             Click(main, "mnuMaintenanceSettings");
             Assert.Equal("BACKUP", File.ReadAllLines(MainForm.jDAT)[4]);
             Assert.Contains("Database backup saved in " + folder, UI.Messages);
@@ -163,7 +148,7 @@ namespace CollegePRO.Tests
                 var main = Gated("cloudServicesToolStripMenuItem", 2);
                 Gen.mystats = new[] { "", "", "ftp://127.0.0.1:" + port + "/", "", "", "", "cloud", "secret" };
                 MainForm.xPrefix = "TST";
-                Dialog(f =>
+                OnDialog = f =>
                 {
                     var files = (ListBox)C(f, "lFiles");
                     Assert.Equal(new object[] { "Handbook.txt" }, files.Items.Cast<object>().ToArray());
@@ -172,7 +157,7 @@ namespace CollegePRO.Tests
                     files.SelectedItem = "Handbook.txt";
                     Set(f, "txtLocalFolder", local);
                     Press(f, "btnDownload");
-                });
+                };
                 Click(main, "cloudServicesToolStripMenuItem");
                 string up = Directory.GetFiles(Path.Combine(root, "TST"), MainForm.AppName + "_*.accdb").Single();
                 Assert.Equal(File.ReadAllBytes(MainForm.jMainDB), File.ReadAllBytes(up));
@@ -205,7 +190,7 @@ namespace CollegePRO.Tests
             Exec("Insert into Colleges(ID, College, CentreNo) Values(1, 'TORVORIX ACADEMY', '0199996001')");
             string dir = Path.Combine(Path.GetTempPath(), "integrate-" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(dir);
-            Dialog(f => { Set(f, "txtFolder", dir); Pick(f, "cColleges", 0); Press(f, "btnExportOfferings"); Press(f, "btnExportResults"); });
+            OnDialog = f => { Set(f, "txtFolder", dir); Pick(f, "cColleges", 0); Press(f, "btnExportOfferings"); Press(f, "btnExportResults"); };
             Handler(main, "mnuTorvorix_Click");
             Assert.Equal(new[] {
                 "2024060000004000" + "N4 Business Management".PadRight(50) + "0001604021" + "Entrepreneurship N4".PadRight(50) + "12 Jun 2024 09:00" + "01 Jan 1950 00:00",
@@ -219,12 +204,12 @@ namespace CollegePRO.Tests
         public void PasswordManagementRefusesAMismatchThenStoresTheNewPasswordEncrypted()
         {
             var main = Gated("mnuPWD", 3);
-            Dialog(f => { Pick(f, "cLevel", 1); Set(f, "txtNew", "s3cret"); Set(f, "txtConfirm", "s3cre"); Press(f, "btnSubmit"); });
+            OnDialog = f => { Pick(f, "cLevel", 1); Set(f, "txtNew", "s3cret"); Set(f, "txtConfirm", "s3cre"); Press(f, "btnSubmit"); };
             Click(main, "mnuPWD");
             Assert.Contains("Passwords do not match", UI.Messages);
             Assert.Equal("", Q("Select D6 from CollegeDetails where ID = 1"));
 
-            Dialog(f => { Pick(f, "cLevel", 1); Set(f, "txtNew", "s3cret"); Set(f, "txtConfirm", "s3cret"); Press(f, "btnSubmit"); });
+            OnDialog = f => { Pick(f, "cLevel", 1); Set(f, "txtNew", "s3cret"); Set(f, "txtConfirm", "s3cret"); Press(f, "btnSubmit"); };
             Click(main, "mnuPWD");
             Assert.Equal("s3cret", MainForm.jPWD[2]);
             Assert.Equal("s3cret", Gen.Encrypt2Text(Q("Select D6 from CollegeDetails where ID = 1")));
@@ -239,14 +224,14 @@ namespace CollegePRO.Tests
             var main = UI.StartMain(1);
             Seed();
             UI.Run(() => UI.Call(main, "listDeptExams"));
-            Dialog(f =>
+            OnDialog = f =>
             {
                 Pick(f, "cBlocks", 0);
                 var l = (ListBox)C(f, "lSubjects");
                 for (int i = 0; i < l.Items.Count; i++) l.SetSelected(i, l.Items[i].ToString().StartsWith("0001604021"));
                 ((RadioButton)C(f, "radEngineering")).Checked = true;
                 Press(f, "btnUpdate");
-            });
+            };
             Click(main, "updateBusinessStudiesToolStripMenuItem");
             Assert.Equal("2", Q("Select count(*) from Subjects where SubjectNo = '0001604021' and FOS = 'Engineering'"));
             Assert.Equal("NCV", Q("Select FOS from Subjects where ID = 14"));
