@@ -66,12 +66,6 @@ namespace CollegePRO.Tests
         static string Student(string idNo, string name, params string[] subjects) =>
             ("2" + idNo).PadRight(27) + "0000004000" + name.PadRight(80) + "48" + string.Concat(subjects) + "".PadRight(20, '0');
 
-        static void Answer(Form f, string text)
-        {
-            f.Controls.Find("txtInput", true)[0].Text = text;
-            f.DialogResult = DialogResult.OK;
-        }
-
         [Fact]
         public void DhetCommsNeedsLevelTwoAndDeletesDhetAndExternalBlocksOnceSelected()
         {

@@ -26,13 +26,6 @@ namespace CollegePRO.Tests
             foreach (DataGridViewRow r in g.Rows) if (r.Index != row) r.Selected = false;
         }
 
-        // Answers an InputBox prompt: the text given, or the default when null.
-        static void Answer(Form f, string text = null)
-        {
-            if (text != null) Set(f, "txtInput", text);
-            f.DialogResult = DialogResult.OK;
-        }
-
         // Clicks a grid cell with the mouse, through the grid's handler that hit-tests the point.
         static void Mouse(MainForm main, string grid, string handler, int col, int row)
         {

@@ -58,26 +58,9 @@ namespace CollegePRO.Tests
             };
         }
 
-        // The message delivered to a local mailbox since the test started that matches.
-        static MimeMessage Received(string box, Func<MimeMessage, bool> match)
-        {
-            for (int t = 0; t < 50; t++, Thread.Sleep(200))
-                foreach (var file in Directory.GetFiles("/home/" + box + "/Maildir/new").Concat(Directory.GetFiles("/home/" + box + "/Maildir/cur")))
-                {
-                    try
-                    {
-                        if (File.GetLastWriteTimeUtc(file) < since) continue;
-                        var m = MimeMessage.Load(file);
-                        if (match(m)) return m;
-                    }
-                    catch (IOException) { }
-                }
-            return null;
-        }
+        static MimeMessage Mail(string subject) => Received("student", since, m => m.Subject == subject);
 
-        static MimeMessage Mail(string subject) => Received("student", m => m.Subject == subject);
-
-        static MimeMessage Sms(string line) => Received("sms", m => m.Subject == Gateway && m.TextBody.Contains(line));
+        static MimeMessage Sms(string line) => Received("sms", since, m => m.Subject == Gateway && m.TextBody.Contains(line));
 
         static string Attached(MimeMessage m) => string.Join(",", m.Attachments.OfType<MimePart>().Select(a => a.FileName));
 
@@ -203,7 +186,7 @@ namespace CollegePRO.Tests
             Send(input: "Exam timetable " + tok);
             Click(main, "newRequestToolStripMenuItem");
             Assert.NotNull(Sms(cell + "~Hi Sipho, this is to confirm that your enquiry was logged with REF: 001|"));
-            var m = Received("student", x => x.To.ToString().Contains("admin" + tok));
+            var m = Received("student", since, x => x.To.ToString().Contains("admin" + tok));
             Assert.Equal("New Enquiry", m.Subject);
             Assert.Contains("Hi Thandi, there is a new enquiry listed for: 9001015009087", m.TextBody);
             Assert.Equal("5", Q("Select LID from Email_LOGS where eSubject = 'New Enquiry'"));
@@ -234,7 +217,7 @@ namespace CollegePRO.Tests
             var main = Start();
             Send(to: "support" + tok + "@vendor.example");
             Click(main, "mnuSendSupportEmailToGALVOLIO");
-            var m = Received("student", x => x.To.ToString().Contains("support" + tok));
+            var m = Received("student", since, x => x.To.ToString().Contains("support" + tok));
             Assert.Equal("Support request: " + MainForm.xCompany, m.Subject);
             Assert.Contains("College: " + MainForm.xCompany, m.TextBody);
         }

@@ -55,17 +55,7 @@ namespace CollegePRO.Tests
 
         static string Col(Form f, string grid, int col) => string.Join(",", UI.Get<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[col].Value));
 
-        // The message delivered to a local mailbox since the test started that matches.
-        static MimeMessage Received(string box, Func<MimeMessage, bool> match)
-        {
-            for (int t = 0; t < 50; t++, Thread.Sleep(200))
-                foreach (var file in Directory.GetFiles("/home/" + box + "/Maildir/new").Concat(Directory.GetFiles("/home/" + box + "/Maildir/cur")))
-                    try { if (File.GetLastWriteTimeUtc(file) >= since && match(MimeMessage.Load(file))) return MimeMessage.Load(file); }
-                    catch (IOException) { }
-            return null;
-        }
-
-        static MimeMessage Mail(string to, string subject) => Received("student", m => m.Subject == subject && m.To.ToString().Contains(to));
+        static MimeMessage Mail(string to, string subject) => Received("student", since, m => m.Subject == subject && m.To.ToString().Contains(to));
 
         // Runs the steps and opens the workbook that Excel (the stand-in) was shown: the last file
         // named on standard output (Mono writes its X11 warnings there too).
@@ -220,7 +210,7 @@ namespace CollegePRO.Tests
             });
             Click(main, "viewRequestsToolStripMenuItem");
             Assert.Equal("On the notice board " + tok + "|1", Q("Select eAnswer & '|' & eComplete from Enquiries where ID = 1"));
-            Assert.Contains("0821112222~Hi Sipho, enquiry completed with REF: 001|On the notice board " + tok, Received("sms", m => m.TextBody.Contains(tok)).TextBody);
+            Assert.Contains("0821112222~Hi Sipho, enquiry completed with REF: 001|On the notice board " + tok, Received("sms", since, m => m.TextBody.Contains(tok)).TextBody);
         }
 
         [Fact]
@@ -255,7 +245,7 @@ namespace CollegePRO.Tests
                 m.From.Add(MailboxAddress.Parse("parent@example.com")); m.To.Add(MailboxAddress.Parse("college@localhost"));
                 smtp.Send(m); smtp.Disconnect(true);
             }
-            Assert.NotNull(Received("college", m => m.Subject == "Inbox " + tok));
+            Assert.NotNull(Received("college", since, m => m.Subject == "Inbox " + tok));
             string[] shown = new string[2];
             Answer(f =>
             {

@@ -23,13 +23,6 @@ namespace CollegePRO.Tests
 
         static string Text(Form f, string name) => f.Controls.Find(name, true)[0].Text;
 
-        // Answers an InputBox or Password prompt with the text given.
-        static void Answer(Form f, string text)
-        {
-            foreach (var t in f.Controls.Find("txtInput", true).Concat(f.Controls.Find("txtPassword", true))) t.Text = text;
-            f.DialogResult = DialogResult.OK;
-        }
-
         // Block 202406, exam centre 0199996001: Adams (5, invoice 3: Entrepreneurship N4 500 +
         // admin fee 100, present, no term mark) pays himself; Botha (6, invoice 4: Mechanotechnology
         // N4 700 in Afrikaans, took the test, no term mark, ID number born on the 2nd, not the 3rd,

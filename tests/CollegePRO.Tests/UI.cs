@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.IO;
+using System.Linq;
 using ncSystem;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -167,6 +168,34 @@ namespace CollegePRO.Tests
 
         /// <summary>Runs a form's event handler on the UI thread, for controls a test cannot click.</summary>
         public static void Handler(Form f, string name) => Run(() => Call(f, name, null, EventArgs.Empty));
+
+        /// <summary>Answers an InputBox or Password prompt: types the text, if any, and returns OK.</summary>
+        public static void Answer(Form f, string text = null)
+        {
+            if (text != null)
+                foreach (var t in f.Controls.Find("txtInput", true).Concat(f.Controls.Find("txtPassword", true))) t.Text = text;
+            f.DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>
+        /// The message delivered to a local mailbox (/home/box/Maildir) since the time given that
+        /// matches, waiting up to ten seconds for it; null if none came.
+        /// </summary>
+        public static MimeKit.MimeMessage Received(string box, DateTime since, Func<MimeKit.MimeMessage, bool> match)
+        {
+            for (int t = 0; t < 50; t++, Thread.Sleep(200))
+                foreach (var file in Directory.GetFiles("/home/" + box + "/Maildir/new").Concat(Directory.GetFiles("/home/" + box + "/Maildir/cur")))
+                {
+                    try
+                    {
+                        if (File.GetLastWriteTimeUtc(file) < since) continue;
+                        var m = MimeKit.MimeMessage.Load(file);
+                        if (match(m)) return m;
+                    }
+                    catch (IOException) { }
+                }
+            return null;
+        }
 
         /// <summary>Calls a private method of the program.</summary>
         public static object Call(object target, string method, params object[] args)
