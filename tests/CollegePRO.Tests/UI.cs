@@ -22,27 +22,37 @@ namespace CollegePRO.Tests
         public static readonly List<string> Messages = new List<string>();
         public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
         public static Action<Form> OnDialog;
-        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        static BlockingCollection<Action> work;
         static readonly HashSet<Form> seen = new HashSet<Form>();
         static Exception dialogError;
+        static int timeOuts;
 
-        static UI()
+        static UI() { StartThread(); }
+
+        // The UI thread: it runs the queued actions, and its timer answers the dialogs they open.
+        static void StartThread()
         {
+            var queue = work = new BlockingCollection<Action>();
             var t = new Thread(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => AnswerDialogs();
                 timer.Start();
-                foreach (var a in work.GetConsumingEnumerable()) a();
+                foreach (var a in queue.GetConsumingEnumerable()) a();
             });
             t.SetApartmentState(ApartmentState.STA);
             t.IsBackground = true;
             t.Start();
         }
 
-        /// <summary>Runs the action on the UI thread with fresh answers; rethrows its exception.</summary>
+        /// <summary>
+        /// Runs the action on the UI thread with fresh answers; rethrows its exception. An action
+        /// that has not finished within a minute fails its test, naming the forms then open, and
+        /// the tests after it go on on a new UI thread (after three, they fail at once).
+        /// </summary>
         public static void Run(Action action)
         {
+            if (timeOuts > 2) throw new TimeoutException("The UI thread timed out three times; no more tests run on it");
             Exception error = null;
             var done = new ManualResetEventSlim();
             work.Add(() =>
@@ -51,7 +61,14 @@ namespace CollegePRO.Tests
                 try { action(); Application.DoEvents(); } catch (Exception ex) { error = ex; }
                 finally { error = error ?? dialogError; done.Set(); }
             });
-            if (!done.Wait(TimeSpan.FromMinutes(2))) throw new TimeoutException("The UI thread did not finish within two minutes");
+            if (!done.Wait(TimeSpan.FromMinutes(1)))
+            {
+                var open = new List<string>();
+                foreach (Form f in Application.OpenForms) open.Add(f.GetType().Name + (f.Modal ? " (modal) " : " ") + f.Text);
+                timeOuts++;
+                StartThread();
+                throw new TimeoutException("The UI thread did not finish within a minute; open forms: " + string.Join(", ", open));
+            }
             if (error != null) throw new Exception("On the UI thread: " + error.Message, error);
         }
 
@@ -109,8 +126,9 @@ namespace CollegePRO.Tests
                 var open = new List<Form>();
                 foreach (Form f in Application.OpenForms) open.Add(f);
                 if (main != null) open.Add(main);
-                // Only clean-up: a grid's handler may fail while its form is taken apart.
-                foreach (var f in open) try { f.Dispose(); } catch (Exception) { }
+                // Only clean-up: a grid's handler may fail while its form is taken apart. Forms of
+                // a UI thread given up after a time-out are left to it.
+                foreach (var f in open) try { if (!f.InvokeRequired) f.Dispose(); } catch (Exception) { }
             });
             Reset();
             File.Delete(MainForm.galvolioFolder + MainForm.AppName + "\\" + MainForm.AppName + ".dat");
