@@ -266,6 +266,7 @@ namespace CollegePRO {
         }
         private void gCompanies_SelectionChanged(object sender, EventArgs e) {
             if (gCompanies.RowCount <= 1) return;
+            if (gCompanies.SelectedCells.Count == 0) return;
             int i = gCompanies.SelectedCells[0].RowIndex;
             string lText = gCompanies[0, i].Value.ToString();
             Fill_CompanyInvoices(lText);

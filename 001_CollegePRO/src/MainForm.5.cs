@@ -599,6 +599,7 @@ namespace CollegePRO
         }
         private void gStudentInvoices_SelectionChanged_1(object sender, EventArgs e)
         {
+            if (gStudentInvoices.SelectedCells.Count == 0) return;
             int iRow = gStudentInvoices.SelectedCells[0].RowIndex;
             if (gStudentInvoices[0, iRow].Value == null) return;
             string cSInvoice = gStudentInvoices[0, iRow].Value.ToString();

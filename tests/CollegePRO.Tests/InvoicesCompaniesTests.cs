@@ -47,10 +47,8 @@ namespace CollegePRO.Tests
             Exec("Insert into Companies(ID, CName, Contact, Tel, Email) Values(2, 'Best Ltd', 'Bob', '021 555 0000', 'best@college.example')");
             Exec("Insert into CInvoices(ID, CID, iDesc, iDate, Paid) Values(1, 1, 'Block 202406', #02 Jun 2024#, False)");
             Exec("Insert into CItems(CID, IID, Student, Amount, sIDNo) Values(1, 3, 'Adams S', 0, '9001015009087')");
-            // The tab is shown before the list fills: under Mono a grid whose handle is made later
-            // clears its selection, and gCompanies_SelectionChanged then finds no selected cell.
-            Run(() => Get<TabControl>(main, "tabMainForm").SelectedIndex = 1);
             Click(main, "tsListAllCompanies");
+            Run(() => Get<TabControl>(main, "tabMainForm").SelectedIndex = 1);
             return main;
         }
 
@@ -65,7 +63,7 @@ namespace CollegePRO.Tests
             Assert.Equal("4", Q("Select ID from SInvoices where SID = 5 and iDesc = 'Block 202411' and ExDate = '202411' and Paid = False"));
             Assert.Equal("4", Cell(main, "gStudentInvoices", 0, 0));
 
-            Run(() => Pick(main, "gStudentInvoices", 1));
+            ClickCell(Grid(main, "gStudentInvoices"), 0, 1);
             Click(main, "StudentInvoice_Edit_ts");
             Run(() => { Set(main, "txtStudentInvDesc", "Block 202406 resit"); Press(main, "btnStudentInvSubmit"); });
             Assert.Equal("202406", Q("Select ExDate from SInvoices where ID = 3 and iDesc = 'Block 202406 resit' and Paid = False"));
@@ -76,7 +74,8 @@ namespace CollegePRO.Tests
         public void FeesThenAFullPaymentMarkTheInvoicePaidAndLogIt()
         {
             var main = StartWithStudent(1);
-            Run(() => { Pick(main, "gStudentInvoices", 0); Get<ToolStripItem>(main, "txtAdminFee").Text = "100"; });
+            ClickCell(Grid(main, "gStudentInvoices"), 0, 0);
+            Run(() => Get<ToolStripItem>(main, "txtAdminFee").Text = "100");
             Click(main, "tsAddAdminFee");
             Assert.Equal("100", Q("Select Amount from Subjects where SID = 5 and IID = 3 and SubjectNo = '0000000001' and sEng = '" + MainForm.sAdminFee + "'"));
 
@@ -104,7 +103,7 @@ namespace CollegePRO.Tests
             var main = StartWithStudent(2);
             Exec("Insert into Subjects(ID, SID, IID, ExDate, SubjectNo, sEng, Amount, Lang, Present, RMark, Mark, ExamDate) Values(11, 5, 3, '202406', '0001604021', 'Entrepreneurship N4', 500, 'E', False, 0, 0, #12 Jun 2024#)");
             Exec("Insert into Subjects(ID, SID, IID, ExDate, SubjectNo, sEng, Amount, ExamDate) Values(12, 5, 3, '202406', '0000000001', 'Admin fee', 100, #01 Jun 2024#)");
-            Run(() => { Pick(main, "gStudentInvoices", 0); Call(main, "Fill_StudentSubjects", "3"); });
+            ClickCell(Grid(main, "gStudentInvoices"), 0, 0);
             OnDialog = f => Answer(f, "4x");
             Mouse(main, "gStudentSubjects", "gStudentSubjects_MouseDoubleClick", 4, 1);
             Assert.Contains("Invalid mark", Messages);
@@ -209,13 +208,14 @@ namespace CollegePRO.Tests
             var main = WithCompany(2);
             Click(main, "Company_Invoice_Delete");
             Assert.Contains("Invoice deletion not allowed", Messages);
-            Run(() => Pick(main, "gCompanies", 0));
+            ClickCell(Grid(main, "gCompanies"), 1, 1);
             Click(main, "Company_Delete_ms");
             Assert.Contains("You are not allowed to do this: security level 3 is needed, yours is 2.", Messages);
             MainForm.secLevel = 3;
             Click(main, "Company_Delete_ms");
             Assert.Contains("Sure to delete 1 selected companies and all history?", Messages);
-            Assert.Equal("2", Q("Select group_concat(ID) from Companies"));
+            Assert.Equal("1", Q("Select group_concat(ID) from Companies"));
+            Assert.Equal("Acme Training", Cell(main, "gCompanies", 1, 0));
             Assert.Equal(1, Grid(main, "gCompanies").RowCount);
         }
 
@@ -223,13 +223,16 @@ namespace CollegePRO.Tests
         public void CompanyInvoiceIsCreatedFromStudentInvoicesThenEditedAsPaid()
         {
             var main = StartWithStudent(2);
+            Exec("Insert into SInvoices(ID, SID, iDesc, iDate, Paid, ExDate) Values(4, 5, 'Block 202411', #01 Nov 2024#, False, '202411')");
             Exec("Insert into Companies(ID, CName, Email) Values(1, 'Acme Training', 'acme@college.example')");
             Click(main, "tsListAllCompanies");
             Click(main, "tsAddCompanyInvoice");
             Assert.Equal(0, Get<TabControl>(main, "tabMainForm").SelectedIndex);
             Run(() => Press(main, "btnCompanyInvoiceSubmit"));
             Assert.Contains("No invoice description?", Messages);
-            Run(() => { Set(main, "txtCompanyInvoiceDesc", "Block 202406 training"); Pick(main, "gStudentInvoices", 0); });
+            Run(() => Set(main, "txtCompanyInvoiceDesc", "Block 202406 training"));
+            Run(() => Call(main, "Fill_StudentInvoices", "5"));
+            ClickCell(Grid(main, "gStudentInvoices"), 0, 1);
             Handler(main, "gStudentInvoices_DoubleClick_1");
             Run(() => Press(main, "btnCompanyInvoiceSubmit"));
             Assert.Equal("1", Q("Select ID from CInvoices where CID = 1 and iDesc = 'Block 202406 training' and Paid = False"));
@@ -248,15 +251,15 @@ namespace CollegePRO.Tests
         public void CompanyInvoiceRefusesALinkedInvoiceAndDropsARemovedOne()
         {
             var main = WithCompany(2);
-            Run(() => Pick(main, "gCompanies", 1));
+            ClickCell(Grid(main, "gCompanies"), 1, 1);
             Click(main, "tsAddCompanyInvoice");
-            Run(() => Pick(main, "gStudentInvoices", 0));
+            ClickCell(Grid(main, "gStudentInvoices"), 0, 0);
             Handler(main, "gStudentInvoices_DoubleClick_1");
             Assert.Contains("Invoice already linked to: Acme Training inv: 1", Messages);
             Assert.Empty(Get<ListBox>(main, "lCompInvoices").Items);
             Run(() => Press(main, "btnCompanyInvoiceCancel"));
 
-            Run(() => Pick(main, "gCompanies", 0));
+            ClickCell(Grid(main, "gCompanies"), 1, 0);
             Mouse(main, "gCompanies", "gCompanies_MouseClick", 1, 0);
             Exec("Update SInvoices set Paid = True where ID = 3");
             Run(() => Pick(main, "gCompanyInvoices", 0));

@@ -78,9 +78,8 @@ namespace CollegePRO.Tests
             Assert.Equal("C,", Col(main, "gStudentInvoices", 5));
             Assert.Equal("Admin fee", Col(main, "gStudentSubjects", 3));
             var inv = Grid(main, "gStudentInvoices");
-            // A click raises SelectionChanged once with the new row; Mono's grid raises it also
-            // between clearing the old row and selecting the new one, which the handler can't take.
-            UI.Run(() => { inv.Rows[1].Selected = true; inv.Rows[0].Selected = false; });
+            UI.ClickCell(inv, 0, 0);
+            UI.ClickCell(inv, 0, 1);
             Assert.Equal("Entrepreneurship N4", Col(main, "gStudentSubjects", 3));
             Assert.Equal(System.Drawing.Color.Red, inv[3, 1].Style.BackColor);
         }

@@ -187,6 +187,19 @@ namespace CollegePRO.Tests
         /// <summary>Runs a form's event handler on the UI thread, for controls a test cannot click.</summary>
         public static void Handler(Form f, string name) => Run(() => Call(f, name, null, EventArgs.Empty));
 
+        /// <summary>
+        /// Clicks a grid cell with the left button as the mouse does: the grid's own mouse down and
+        /// up (which select the row) and its click events.
+        /// </summary>
+        public static void ClickCell(DataGridView g, int col, int row) => Run(() =>
+        {
+            var r = g.GetCellDisplayRectangle(col, row, false);
+            if (r.Width == 0) { g.FirstDisplayedScrollingColumnIndex = col; r = g.GetCellDisplayRectangle(col, row, false); }
+            var e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (var m in new[] { "OnMouseDown", "OnMouseUp", "OnClick", "OnMouseClick" })
+                Call(g, m, m == "OnClick" ? EventArgs.Empty : e);
+        });
+
         /// <summary>Answers an InputBox or Password prompt: types the text, if any, and returns OK.</summary>
         public static void Answer(Form f, string text = null)
         {
