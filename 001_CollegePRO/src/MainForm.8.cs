@@ -110,9 +110,9 @@ namespace CollegePRO
         }
         private void btnAddOutstanding_Click(object sender, EventArgs e)
         {
-			// Removes non-breaking spaces, which appear in some number formats as group
-			// separators, so the pay box gets a plain amount.
-			txtPayAmount.Text = lblInvTot.Text.Replace("\xA0", "");
+			// Removes the group separators (the current culture's, and the non-breaking spaces of
+			// some number formats), so the pay box gets a plain amount.
+			txtPayAmount.Text = lblInvTot.Text.Replace("\xA0", "").Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, "");
 		}
 
         private void btnExportSubjectsToExcel_Click(object sender, EventArgs e)

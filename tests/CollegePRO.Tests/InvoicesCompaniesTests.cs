@@ -75,18 +75,18 @@ namespace CollegePRO.Tests
         {
             var main = StartWithStudent(1);
             ClickCell(Grid(main, "gStudentInvoices"), 0, 0);
-            Run(() => Get<ToolStripItem>(main, "txtAdminFee").Text = "100");
+            Run(() => Get<ToolStripItem>(main, "txtAdminFee").Text = "1000");
             Click(main, "tsAddAdminFee");
-            Assert.Equal("100", Q("Select Amount from Subjects where SID = 5 and IID = 3 and SubjectNo = '0000000001' and sEng = '" + MainForm.sAdminFee + "'"));
+            Assert.Equal("1000", Q("Select Amount from Subjects where SID = 5 and IID = 3 and SubjectNo = '0000000001' and sEng = '" + MainForm.sAdminFee + "'"));
 
             Click(main, "tsAddAdHocFee");
-            Run(() => { Set(main, "txtAdHocText", "Late registration"); Set(main, "txtFee", "50"); Press(main, "btnSubmitAdHoc"); });
-            Assert.Equal("50", Q("Select Amount from Subjects where IID = 3 and sEng = 'Late registration'"));
-            Assert.Equal("150.00", Get<Label>(main, "lblInvTot").Text);
+            Run(() => { Set(main, "txtAdHocText", "Late registration"); Set(main, "txtFee", "460"); Press(main, "btnSubmitAdHoc"); });
+            Assert.Equal("460", Q("Select Amount from Subjects where IID = 3 and sEng = 'Late registration'"));
+            Assert.Equal("1,460.00", Get<Label>(main, "lblInvTot").Text);
 
             Click(main, "btnPayment");
             Run(() => { Press(main, "btnAddOutstanding"); Set(main, "txtPayment", "Cash"); Press(main, "btnSubmitPayment"); });
-            Assert.Equal("-150", Q("Select Amount from Subjects where IID = 3 and sEng = 'Cash' and SubjectNo = '0000000001'"));
+            Assert.Equal("-1460", Q("Select Amount from Subjects where IID = 3 and sEng = 'Cash' and SubjectNo = '0000000001'"));
             Assert.Equal("1", Q("Select count(*) from SInvoices where ID = 3 and Paid = True"));
             Assert.Equal("YES", Cell(main, "gStudentInvoices", 3, 0));
             Assert.Equal("1", Q("Select count(*) from Trx_Logs"));
