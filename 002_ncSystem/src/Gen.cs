@@ -247,7 +247,7 @@ namespace ncSystem
 
         /// <summary>
         /// Shows the grid in Excel: the heading (when given) in the first row, then the column
-        /// headers and every row. visibleOnly leaves out the hidden (key) columns.
+        /// headers and every row, text kept as text. visibleOnly leaves out the hidden (key) columns.
         /// </summary>
         public static void OpenInExcel(DataGridView g, bool visibleOnly, string heading)
         {
@@ -272,7 +272,7 @@ namespace ncSystem
                         if (visibleOnly && !col.Visible) continue;
                         c++;
                         object v = row.Cells[col.Index].Value;
-                        if (v != null && v.ToString() != "") ws.Cells[r, c] = v.ToString();
+                        if (v != null && v.ToString() != "") ws.Cells[r, c] = (v is string ? "'" : "") + v.ToString();
                     }
                 }
                 xApp.Visible = true;

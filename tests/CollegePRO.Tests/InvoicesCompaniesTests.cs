@@ -162,7 +162,7 @@ namespace CollegePRO.Tests
             var files = shown.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToArray();
             Assert.Equal(4, files.Length);
             var seen = files.Select(file => { using (var wb = new XLWorkbook(file)) return string.Join("|", wb.Worksheet(1).RangeUsed().Cells().Select(c => c.GetString())); }).ToArray();
-            Assert.Contains("|Entrepreneurship N4|", seen[0]);
+            Assert.Contains("|0001604021|Entrepreneurship N4|", seen[0]);
             Assert.StartsWith("Company List|", seen[1]);
             Assert.Contains("|Acme Training|", seen[1]);
             Assert.StartsWith("Acme Training Invoice List|", seen[2]);

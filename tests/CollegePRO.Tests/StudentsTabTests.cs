@@ -27,7 +27,7 @@ namespace CollegePRO.Tests
         {
             var main = UI.StartWithStudent(level);
             MainForm.sCentreNo = "0199996001"; MainForm.sCentreName = "TORVORIX ACADEMY";
-            UI.Exec("Insert into Students(ID, IDNo, Surname, Init, Cell, Email) Values(6, '9102025009088', 'Botha', 'T', '083 333 4444', 'botha@college.example')");
+            UI.Exec("Insert into Students(ID, IDNo, Surname, Init, Cell, Email) Values(6, '0102035009084', 'Botha', 'T', '083 333 4444', 'botha@college.example')");
             UI.Exec("Insert into SInvoices(ID, SID, iDesc, iDate, Paid, ExDate) Values(4, 6, 'Block 202406', #01 Jun 2024#, False, '202406')");
             string cols = "Insert into Subjects(ID, SID, IID, ExDate, SubjectNo, sEng, ExamDate, Amount, Att, Exam) Values(";
             UI.Exec(cols + "11, 5, 3, '202406', '0001604021', 'Entrepreneurship N4', #12 Jun 2024#, 500, 1, '0199996001 TORVORIX ACADEMY')");
@@ -98,7 +98,7 @@ namespace CollegePRO.Tests
                 var cells = wb.Worksheet(1).CellsUsed().Select(c => c.GetString()).ToList();
                 Assert.Equal("TORVORIX ACADEMY STUDENTS", cells[0]);
                 Assert.Contains("Adams", cells);
-                Assert.Contains("9102025009088", cells);
+                Assert.Contains("0102035009084", cells);
             }
         }
 
