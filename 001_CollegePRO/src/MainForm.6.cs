@@ -346,7 +346,7 @@ namespace CollegePRO
         {
             if (jLocal[4] == "BACKUP")
             {
-                string bPath = "c:\\" + AppName + "\\Backup\\";
+                string bPath = ("c:\\" + AppName + "\\Backup\\").Replace('\\', Path.DirectorySeparatorChar);
                 if (!Directory.Exists(bPath))
                 {
                     Directory.CreateDirectory(bPath);

@@ -126,6 +126,14 @@ namespace CollegePRO.Tests
             string file = File.Exists(backup(DateTime.Now)) ? backup(DateTime.Now) : backup(start);
             Assert.Equal(File.ReadAllBytes(MainForm.jMainDB).Length, File.ReadAllBytes(file).Length);
             File.Delete(file);
+
+            // the hourly timer, now that BACKUP is set, writes into the same folder
+            start = DateTime.Now;
+            Handler(main, "myTimer_Tick");
+            Assert.DoesNotContain("Did not create a backup file?", UI.Messages);
+            file = File.Exists(backup(DateTime.Now)) ? backup(DateTime.Now) : backup(start);
+            Assert.Equal(File.ReadAllBytes(MainForm.jMainDB).Length, File.ReadAllBytes(file).Length);
+            File.Delete(file);
         }
 
         [Fact]
