@@ -29,13 +29,7 @@ namespace CollegePRO.Tests
         // Clicks a grid cell with the mouse, through the grid's handler that hit-tests the point.
         static void Mouse(MainForm main, string grid, string handler, int col, int row)
         {
-            Run(() =>
-            {
-                var g = Grid(main, grid);
-                var r = g.GetCellDisplayRectangle(col, row, false);
-                if (r.Width == 0) { g.FirstDisplayedScrollingColumnIndex = col; r = g.GetCellDisplayRectangle(col, row, false); }
-                Call(main, handler, g, new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0));
-            });
+            Run(() => Call(main, handler, Grid(main, grid), At(Grid(main, grid), col, row)));
         }
 
         // Sipho Adams' invoice 3 (block 202406) on Acme Training's company invoice 1, and Best Ltd
@@ -230,8 +224,7 @@ namespace CollegePRO.Tests
             Assert.Equal(0, Get<TabControl>(main, "tabMainForm").SelectedIndex);
             Run(() => Press(main, "btnCompanyInvoiceSubmit"));
             Assert.Contains("No invoice description?", Messages);
-            Run(() => Set(main, "txtCompanyInvoiceDesc", "Block 202406 training"));
-            Run(() => Call(main, "Fill_StudentInvoices", "5"));
+            Run(() => { Set(main, "txtCompanyInvoiceDesc", "Block 202406 training"); Call(main, "Fill_StudentInvoices", "5"); });
             ClickCell(Grid(main, "gStudentInvoices"), 0, 1);
             Handler(main, "gStudentInvoices_DoubleClick_1");
             Run(() => Press(main, "btnCompanyInvoiceSubmit"));
@@ -260,7 +253,6 @@ namespace CollegePRO.Tests
             Run(() => Press(main, "btnCompanyInvoiceCancel"));
 
             ClickCell(Grid(main, "gCompanies"), 1, 0);
-            Mouse(main, "gCompanies", "gCompanies_MouseClick", 1, 0);
             Exec("Update SInvoices set Paid = True where ID = 3");
             Run(() => Pick(main, "gCompanyInvoices", 0));
             Click(main, "tsEditCompanyInvoice");

@@ -118,22 +118,25 @@ namespace CollegePRO.Tests
             var main = Gated("mnuMaintenanceSettings", 2);
             string folder = "c:/" + MainForm.AppName + "/Backup/";
             Func<DateTime, string> backup = t => folder + MainForm.AppName + "_" + t.ToString("yyyyMMdd_HHmm") + ".accdb";
-            DateTime start = DateTime.Now;
+            // the copy made since start, as big as the database; removed once checked
+            Action<DateTime> copied = start =>
+            {
+                string file = File.Exists(backup(DateTime.Now)) ? backup(DateTime.Now) : backup(start);
+                Assert.Equal(File.ReadAllBytes(MainForm.jMainDB).Length, File.ReadAllBytes(file).Length);
+                File.Delete(file);
+            };
+            DateTime begun = DateTime.Now;
             OnDialog = f => { ((CheckBox)C(f, "chkBackup")).Checked = true; Press(f, "btnSave"); Press(f, "btnBackupNow"); };
             Click(main, "mnuMaintenanceSettings");
             Assert.Equal("BACKUP", File.ReadAllLines(MainForm.jDAT)[4]);
             Assert.Contains("Database backup saved in " + folder, UI.Messages);
-            string file = File.Exists(backup(DateTime.Now)) ? backup(DateTime.Now) : backup(start);
-            Assert.Equal(File.ReadAllBytes(MainForm.jMainDB).Length, File.ReadAllBytes(file).Length);
-            File.Delete(file);
+            copied(begun);
 
             // the hourly timer, now that BACKUP is set, writes into the same folder
-            start = DateTime.Now;
+            begun = DateTime.Now;
             Handler(main, "myTimer_Tick");
             Assert.DoesNotContain("Did not create a backup file?", UI.Messages);
-            file = File.Exists(backup(DateTime.Now)) ? backup(DateTime.Now) : backup(start);
-            Assert.Equal(File.ReadAllBytes(MainForm.jMainDB).Length, File.ReadAllBytes(file).Length);
-            File.Delete(file);
+            copied(begun);
         }
 
         [Fact]

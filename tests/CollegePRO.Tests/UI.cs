@@ -187,15 +187,21 @@ namespace CollegePRO.Tests
         /// <summary>Runs a form's event handler on the UI thread, for controls a test cannot click.</summary>
         public static void Handler(Form f, string name) => Run(() => Call(f, name, null, EventArgs.Empty));
 
+        /// <summary>A left click at the middle of a grid cell, scrolled into view (on the UI thread).</summary>
+        public static MouseEventArgs At(DataGridView g, int col, int row)
+        {
+            var r = g.GetCellDisplayRectangle(col, row, false);
+            if (r.Width == 0) { g.FirstDisplayedScrollingColumnIndex = col; r = g.GetCellDisplayRectangle(col, row, false); }
+            return new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+        }
+
         /// <summary>
         /// Clicks a grid cell with the left button as the mouse does: the grid's own mouse down and
         /// up (which select the row) and its click events.
         /// </summary>
         public static void ClickCell(DataGridView g, int col, int row) => Run(() =>
         {
-            var r = g.GetCellDisplayRectangle(col, row, false);
-            if (r.Width == 0) { g.FirstDisplayedScrollingColumnIndex = col; r = g.GetCellDisplayRectangle(col, row, false); }
-            var e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            var e = At(g, col, row);
             foreach (var m in new[] { "OnMouseDown", "OnMouseUp", "OnClick", "OnMouseClick" })
                 Call(g, m, m == "OnClick" ? EventArgs.Empty : e);
         });
