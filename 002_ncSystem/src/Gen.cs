@@ -272,7 +272,7 @@ namespace ncSystem
                         if (visibleOnly && !col.Visible) continue;
                         c++;
                         object v = row.Cells[col.Index].Value;
-                        if (v != null && v.ToString() != "") ws.Cells[r, c] = (v is string ? "'" : "") + v.ToString();
+                        if (v != null && v.ToString() != "") ws.Cells[r, c] = (v is string && !v.ToString().StartsWith("'") ? "'" : "") + v.ToString();
                     }
                 }
                 xApp.Visible = true;

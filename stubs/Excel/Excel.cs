@@ -242,7 +242,7 @@ namespace Microsoft.Office.Interop.Excel
             if (v == null) return Blank.Value;
             if (v is string s)
             {
-                if (s.StartsWith("'")) return s.Substring(1);
+                if (s.StartsWith("'")) return s; // ClosedXML takes the leading apostrophe as the text mark
                 if (s.Trim() != "" && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d)) return d;
                 return s;
             }

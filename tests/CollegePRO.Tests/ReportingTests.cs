@@ -445,6 +445,7 @@ namespace CollegePRO.Tests
                 var ws = wb.Worksheet(1);
                 Assert.Equal("Showing outstanding Student invoices", ws.Cell(1, 1).GetString());
                 Assert.Equal("Adams S", ws.Cell(3, 1).GetString());
+                Assert.Equal("9001015009087", ws.Cell(3, 2).GetString());
             }
         }
 
