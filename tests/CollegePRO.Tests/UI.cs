@@ -27,7 +27,14 @@ namespace CollegePRO.Tests
         static Exception dialogError;
         static int timeOuts;
 
-        static UI() { StartThread(); }
+        // Mono's ToolStripControlHost takes its ComboBox apart even in its finalizer, so on the
+        // finalizer thread while the UI thread works; now and then that breaks the heap and libgdiplus
+        // aborts freeing a font there (GdipDeleteFont). This object's finalizer holds that thread
+        // until the tests' domain is unloaded, so no finalizer runs while the tests do.
+        sealed class HoldFinalizers { ~HoldFinalizers() { exiting.Wait(); } }
+        static readonly ManualResetEventSlim exiting = new ManualResetEventSlim();
+
+        static UI() { StartThread(); new HoldFinalizers(); AppDomain.CurrentDomain.DomainUnload += (s, e) => exiting.Set(); }
 
         // The UI thread: it runs the queued actions, and its timer answers the dialogs they open.
         static void StartThread()
