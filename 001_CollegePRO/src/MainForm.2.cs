@@ -370,7 +370,7 @@ namespace CollegePRO
                 if (B == "")
                 {
                     MySQL = "Select * from Students inner join Subjects on Subjects.SID = Students.ID where Surname like '" + qWhat + "%' and year(ExamDate) >= " + yr.ToString();
-                    sSQL = "Left({Students.Surname},1) = '" + What + "' and year({SInvoices.iDate}) >= " + E;
+                    sSQL = "Left({Students.Surname},1) = '" + What + "' and year({Subjects.ExamDate}) >= " + E;
                 }
                 else
                 {
@@ -400,12 +400,12 @@ namespace CollegePRO
                     if (B == "")
                     {
                         MySQL = "Select * from Students inner join Subjects on Subjects.SID = Students.ID where Surname like '" + qWhat + "%' and year(ExamDate) >= " + yr.ToString();
-                        sSQL = "Left({Students.Surname},1) = '" + What + "' and year({Subjects.ExamDate}) >= " + E;
+                        sSQL = "year({Subjects.ExamDate}) >= " + E;
                     }
                     else
                     {
                         MySQL = "Select * from Students inner join Subjects on Subjects.SID = Students.ID where Surname like '" + qWhat + "%' and ExDate = '" + B.Replace("'", "''") + "'";
-                        sSQL = "Left({Students.Surname},1) = '" + What + "' and {Subjects.ExDate} = '" + B + "'";
+                        sSQL = "{Subjects.ExDate} = '" + B + "'";
                     }
                 }
                 else
