@@ -121,7 +121,7 @@ namespace CollegePRO {
             int lRow = -1;
             SPB.Value = 0;
             if (formLoaded) {
-                Gen.ClearGrid(gStudentInvoices);
+                Gen.ClearGrid(gDeptSubjects);
             }
 
             // A six-character value is taken as an exam block. Any other length is run as a
@@ -135,7 +135,7 @@ namespace CollegePRO {
                 else
                 {
                     lBlock = lBlock.Substring(0, 4);
-                    MySQL = "Select * from subjects where left(exdate,4) = '" + lBlock.Replace("'", "''") + "' and subjectno <> '0000000001' ORDER BY subjectno";
+                    MySQL = "Select * from dSubjects where left(exdate,4) = '" + lBlock.Replace("'", "''") + "' and subjectno <> '0000000001' ORDER BY subjectno";
                 }
             }
             else MySQL = lBlock;

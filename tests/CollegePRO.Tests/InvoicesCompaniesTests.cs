@@ -310,7 +310,7 @@ namespace CollegePRO.Tests
 
             Run(() => Get<RadioButton>(main, "radYear").Checked = true);
             Handler(main, "cExam_SelectedIndexChanged");
-            Assert.Equal(new[] { "11", "Mechanotechnology N4", "20 Jun 2024" }, new[] { 0, 5, 6 }.Select(c => Cell(main, "gDeptSubjects", c, 0)));
+            Assert.Equal(new[] { "A", "Entrepreneurship N4", "12 Jun 2024" }, new[] { 0, 5, 6 }.Select(c => Cell(main, "gDeptSubjects", c, 0)));
         }
     }
 }
