@@ -211,7 +211,7 @@ namespace CollegePRO
             {
                 int iPos2;
                 int iPos = cData.IndexOf('\t');
-                iPos2 = cData.IndexOf(NewLine, iPos - 5);
+                iPos2 = cData.LastIndexOf(NewLine, iPos);
                 cLine = cData.Substring(0, iPos2 + 2);
                 cData = cLine + cData.Substring(iPos + 1);
             }
@@ -517,6 +517,7 @@ namespace CollegePRO
         private void tsStudentSubjectDelete_Click(object sender, EventArgs e)
         {
             if (!Gen.Allowed(secLevel, 2, true)) return;
+            if (gStudentInvoices.SelectedCells.Count == 0 || gStudentSubjects.SelectedCells.Count == 0) return;
             int iRow = gStudentInvoices.SelectedCells[0].RowIndex;
             if (iRow == -1) return;
             int iRow2 = gStudentSubjects.SelectedCells[0].RowIndex;
