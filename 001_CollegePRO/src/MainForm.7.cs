@@ -294,7 +294,8 @@ namespace CollegePRO
         private void gStudents_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             int r = e.RowIndex, c = e.ColumnIndex;
-            if (gStudents[0, r].Value.ToString() == "")
+            if (r < 0) return;
+            if (gStudents[0, r].Value == null || gStudents[0, r].Value.ToString() == "")
             {
                 MessageBox.Show("Select student please", "Invalid selection");
                 return;

@@ -120,6 +120,7 @@ namespace CollegePRO.Tests
             var g = Grid(main, "gStudents");
             UI.Run(() =>
             {
+                UI.Call(main, "gStudents_CellDoubleClick", g, new DataGridViewCellEventArgs(14, -1));   // the column header
                 UI.Call(main, "gStudents_CellDoubleClick", g, new DataGridViewCellEventArgs(14, 0));
                 UI.Get<TextBox>(main, "txtStudentNotes").Text = "Pays on Friday's visit";
                 UI.Get<Button>(main, "btnSubmitStudentNotes").PerformClick();
