@@ -176,10 +176,12 @@ namespace CollegePRO
                                 if (str != ".")
                                 {
                                     System.Windows.Forms.MessageBox.Show("Your Computer Currency Decimal separator is incorrect. Set to a point (.) please", "CURRENTCY FORMAT ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                    // Exit and Close only queue the shutdown. This method keeps
-                                    // running after the message box.
+                                    // Exit and Close only queue the shutdown, so this method
+                                    // returns a failure message here.
                                     System.Windows.Forms.Application.Exit();
                                     this.Close();
+                                    ret = "Your Computer Currency Decimal separator is incorrect. Set to a point (.) please";
+                                    return ret;
                                 }
                                 str = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
                                 if (str != ".")
@@ -187,6 +189,8 @@ namespace CollegePRO
                                     System.Windows.Forms.MessageBox.Show("Your Computer Number Decimal separator is incorrect. Set to a point (.) please", "CURRENTCY FORMAT ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     System.Windows.Forms.Application.Exit();
                                     this.Close();
+                                    ret = "Your Computer Number Decimal separator is incorrect. Set to a point (.) please";
+                                    return ret;
                                 }
                                 if (testON) System.Windows.Forms.MessageBox.Show("Computer date format correct");
                                 DateTime ntee = DateTime.Now;
