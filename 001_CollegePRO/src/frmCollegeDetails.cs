@@ -207,7 +207,7 @@ namespace CollegePRO
 				txtCVAT.Text = "";
 				txtREG.Text = "";
 
-				txtCVAT.Text = "";
+				txtVAT.Text = "";
 				txtCollegeEmail.Text = "";
 
 				txtPrincipal.Text = "";
@@ -218,6 +218,9 @@ namespace CollegePRO
 				txtEmailUsername.Text = "";
 				txtEmailPWD.Text = "";
 				txtEmailPortNo.Text = "";
+				txtFrom.Text = "";
+				txtPrefix.Text = "";
+				txtCopyEmailsTo.Text = "";
 				
 				txtEmailSignature.Text = "";
 
@@ -234,6 +237,7 @@ namespace CollegePRO
 				txtCNo2.Text = "";
 				txtCNo3.Text = "";
 				txtCNo4.Text = "";
+				txtAttendance.Text = "";
 
 				txtMotto.Text = "";
 
