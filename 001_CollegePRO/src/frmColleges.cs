@@ -151,7 +151,9 @@ namespace CollegePRO {
                 s = xTestRange.Text;
                 if ((s == null) || (s == "") || (mCt>1000)) {mEOF = true;continue; }
                 x = s.Length;s = s.Substring(0, x-1).Trim();
-                x = s.IndexOf(" "); sno = s.Substring(0,x);while(sno.Length < 10) {sno = "0" + sno;}
+                x = s.IndexOf(" ");
+                if (x < 0) {MessageBox.Show("Row "+mCt.ToString()+": "+s, "Invalid row");mEOF = true;continue;}
+                sno = s.Substring(0,x);while(sno.Length < 10) {sno = "0" + sno;}
                 cName = s.Substring(x+1);
                 sSQL = "Insert into Colleges (College, CentreNo) Values('"+Gen.jRepIC(cName)+"','"+Gen.jRepIC(sno)+"')";
                 s = DB.DBExec(sSQL);
