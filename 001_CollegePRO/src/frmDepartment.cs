@@ -331,6 +331,11 @@ namespace CollegePRO
             {
             int j, k, u;
             int xLines, xResults, xAdded = 0, xErrors = 0;
+            if (!System.IO.File.Exists(lblFinalMarksFN.Text))
+                {
+                MessageBox.Show("File not found?", "File Error");
+                return;
+                }
             string[] FR = System.IO.File.ReadAllLines(lblFinalMarksFN.Text);
             xResults = FR.Length - 2;
 
@@ -571,14 +576,14 @@ namespace CollegePRO
                         if (chkOnlyExamEntries.Checked)
                             MySQL = "Select students.id as StudID, idno, sname, surname, apprentice, students.Lang, bDate, Gender, race, courseno, subjectno, subjects.Lang, Att, sNo " +
                                 "from students inner join subjects on subjects.sid = students.id " +
-                                "where exdate = '" + cBlockEntries.Text + "' and subjectno <> '0000000001' and Exam <> '" + ss + "' and FOS = '" + FOS + "' and PaidExam " +
+                                "where exdate = '" + cBlockEntries.Text + "' and subjectno <> '0000000001' and Exam <> '" + MainForm.sCentreNo + " " + MainForm.sCentreName + "' and FOS = '" + FOS + "' and PaidExam " +
                                 "order by students.id, courseno, subjectno";
 
 
                         if (chkOnlyTestEntries.Checked)
                             MySQL = "Select students.id as StudID, idno, sname, surname, apprentice, students.Lang, bDate, Gender, race, courseno, subjectno, subjects.Lang, Att, sNo " +
                                 "from students inner join subjects on subjects.sid = students.id " +
-                                "where exdate = '" + cBlockEntries.Text + "' and subjectno <> '0000000001' and Exam <> '" + ss + "' and FOS = '" + FOS + "' and TakeTest " +
+                                "where exdate = '" + cBlockEntries.Text + "' and subjectno <> '0000000001' and Exam <> '" + MainForm.sCentreNo + " " + MainForm.sCentreName + "' and FOS = '" + FOS + "' and TakeTest " +
                                 "order by students.id, courseno, subjectno";
                         }
 
@@ -728,6 +733,7 @@ namespace CollegePRO
                     s = s + xStudents.ToString("000000");
                     ss = " ";
                     ss = ss.PadRight(311, spaces);
+                    s = s + ss;
                     lExpEntries.Items.Add(s);       // Add the closing record data
 
                     lblExportEntries.Text = "Students = " + xStudents.ToString() + "   ( Subjects = " + xSubjects.ToString() + " )";
@@ -1455,8 +1461,8 @@ namespace CollegePRO
                         X[2] = S.Substring(20, 6);  //Block
                         X[3] = S.Substring(48, 2);  //Min
                         X[4] = S.Substring(50, 2);  //Max
-                        X[5] = S.Substring(183).Trim();   //MedAfrNo
-                        X[6] = S.Substring(133, 50).Trim();  //MedEngNo
+                        X[5] = S.Substring(183).Trim().Replace("'", "''");   //MedAfrNo
+                        X[6] = S.Substring(133, 50).Trim().Replace("'", "''");  //MedEngNo
 
                         }
                     if (ncSystem.Gen.StrInt(S.Substring(26, 2)) == 4)           //Secound record in course/subject block
@@ -2132,15 +2138,15 @@ namespace CollegePRO
                     "ExamDate, " +
                     "Future1" +
                     ") " +
-                    "Values('" + gOfferings[8, i].Value.ToString() + "', " +
-                    "'" + gOfferings[0, i].Value.ToString() + "', " +
-                    "'" + gOfferings[1, i].Value.ToString().PadLeft(10, '0') + "', " +
-                    "'" + gOfferings[2, i].Value.ToString() + "', " +
-                    "'" + gOfferings[3, i].Value.ToString().PadLeft(10, '0') + "', " +
-                    "'" + gOfferings[4, i].Value.ToString() + "', " +
-                    "'" + gOfferings[5, i].Value.ToString() + "', " +
+                    "Values('" + sqlText(gOfferings[8, i].Value.ToString()) + "', " +
+                    "'" + sqlText(gOfferings[0, i].Value.ToString()) + "', " +
+                    "'" + sqlText(gOfferings[1, i].Value.ToString().PadLeft(10, '0')) + "', " +
+                    "'" + sqlText(gOfferings[2, i].Value.ToString()) + "', " +
+                    "'" + sqlText(gOfferings[3, i].Value.ToString().PadLeft(10, '0')) + "', " +
+                    "'" + sqlText(gOfferings[4, i].Value.ToString()) + "', " +
+                    "'" + sqlText(gOfferings[5, i].Value.ToString()) + "', " +
                     "#" + gOfferings[6, i].Value.ToString() + "#, " +
-                    "'" + gOfferings[7, i].Value.ToString() + "')";
+                    "'" + sqlText(gOfferings[7, i].Value.ToString()) + "')";
                 xResult = ncSystem.DB.DBExec(MySQL);
                 if (xResult != "")
                     {
@@ -2281,6 +2287,7 @@ namespace CollegePRO
             {
             int c = e.ColumnIndex;      //Data grid column
             int r = e.RowIndex;         //Data grid row
+            if (c < 0 || r < 0) return;
             string s;
             int xx = 0;
             s = gOfferings[c, r].Value.ToString();

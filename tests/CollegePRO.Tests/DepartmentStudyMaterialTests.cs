@@ -129,7 +129,7 @@ namespace CollegePRO.Tests
             Assert.StartsWith("16001S1", lines[0]);
             Assert.StartsWith("2000000400000" + "Adams".PadRight(30) + "Sipho".PadRight(90) + "4E" + IDNo + "19900101" + "0000000050001M000001B", lines[1]);
             Assert.EndsWith("1016040211" + "".PadRight(190, '0'), lines[1]);
-            Assert.EndsWith(Block + "000001", lines[2]);
+            Assert.EndsWith(Block + "000001" + "".PadRight(311), lines[2]);
         }
 
         [Fact]
