@@ -23,6 +23,7 @@ namespace CollegePRO {
             this.Close();
         }
         private void editEnquiry() {
+            if (gEnquiries.SelectedCells.Count == 0) return;
             int r = gEnquiries.SelectedCells[0].RowIndex;var xRID = gEnquiries[0, r].Value.ToString();lblRID.Text = xRID;
             lblRow.Text = r.ToString();xSID = gEnquiries[1, r].Value.ToString();
             sCell = gEnquiries[3, r].Value.ToString();
