@@ -96,10 +96,11 @@ namespace CollegePRO {
                 myDates = "";
                 myBlks = "";
                 // This query is not limited to the selected block. It collects every unpaid
-                // invoice of the student, and the tooltip on column 3 shows which blocks they
-                // belong to.
+                // invoice of the student that is not billed through a company, and the tooltip on
+                // column 3 shows which blocks they belong to.
                 MySQL = "Select ID as myInvNo, iDate as myDate, ExDate as myBlock from sInvoices where SID = " +
-                    gP[0, i].Value.ToString() + " and not PAID";
+                    gP[0, i].Value.ToString() + " and not PAID" +
+                    " and not exists (select citems.iid from citems where citems.iid = sInvoices.id)";
                 dr = DB.DBView(MySQL, MainForm.jMainDB);
                 while (dr.Read()) {
                     if (myInvNos == "") {

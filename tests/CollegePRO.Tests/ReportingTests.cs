@@ -92,7 +92,11 @@ namespace CollegePRO.Tests
         [Fact]
         public void OutstandingStudentInvoicesListPrivateStudentsWithTheirTotal()
         {
-            var rep = Open(Seed(), r => Click(r, "listAllOutstandingStudentInvoicesToolStripMenuItem"));
+            var main = Seed();
+            // Adams' invoice of a later block is billed to the company too.
+            Exec("Insert into SInvoices(ID, SID, iDesc, iDate, Paid, ExDate) Values(5, 5, 'Block 202411', #01 Nov 2024#, False, '202411')");
+            Exec("Insert into CItems(CID, IID, Student, Amount, sIDNo) Values(1, 5, 'Adams S', 0, '9001015009087')");
+            var rep = Open(main, r => Click(r, "listAllOutstandingStudentInvoicesToolStripMenuItem"));
             Assert.Equal(1, Grid(rep).RowCount);   // Botha's invoice is billed to the company
             Assert.Equal(new[] { "5", "Adams S", "'9001015009087", "3,", "600.00", "adams@college.example", "082 111 2222" },
                 new[] { 0, 1, 2, 3, 5, 6, 7 }.Select(c => Cell(rep, c, 0)));
