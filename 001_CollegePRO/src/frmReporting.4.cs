@@ -251,6 +251,7 @@ namespace CollegePRO
                             // shows which invoice failed.
                             aFile = aFile + "Error: " + myFile + ",";
                         }
+                        myRpt.Dispose();
 
                         IDList = IDList.Substring(t + 1);
                     }
@@ -339,6 +340,7 @@ namespace CollegePRO
                             MessageBox.Show(ex.Message, "PDF Error");
                             aFile = aFile + "Error: " + myFile + ",";
                         }
+                        myRpt.Dispose();
 
                         CIDList = CIDList.Substring(t + 1);
                     }
@@ -724,7 +726,7 @@ namespace CollegePRO
                 return;
             }
 
-            int[] myAge = new int[100];
+            int[] myAge = new int[Math.Max(ageCutof, DateTime.Today.Year) - 1900 + 1];
             for (int i = 0; i < 100; i++) myAge[i] = 0;
 
             int[] myLevels = new int[7];
@@ -752,12 +754,17 @@ namespace CollegePRO
 
                     CurID = dr["students.id"].ToString();
                     
-                    sub = dr["IDNo"].ToString().Substring(0, 2);
-                    int stAge = Gen.StrInt(sub);
-                    // The first two ID digits are read as a 19xx birth year. Years before the
-                    // cutoff are lumped into one bucket, e.g. cutoff 1980 and ID "75..." gives
-                    // 1975 < 1980, which lands in myAge[79].
-                    if (stAge + 1900 < ageCutof) myAge[ageCutof - 1900 - 1]++; else myAge[stAge]++;
+                    sub = dr["IDNo"].ToString();
+                    if (sub.Length >= 2)
+                    {
+                        int stAge = Gen.StrInt(sub.Substring(0, 2));
+                        // The first two ID digits give the birth year, 20xx when that is not later
+                        // than this year, else 19xx. Years before the cutoff are lumped into one
+                        // bucket, e.g. cutoff 1980 and ID "75..." gives 1975 < 1980, which lands
+                        // in myAge[79].
+                        int stYear = (stAge + 2000 <= DateTime.Today.Year) ? stAge + 2000 : stAge + 1900;
+                        if (stYear < ageCutof) myAge[ageCutof - 1900 - 1]++; else myAge[stYear - 1900]++;
+                    }
 
                     sub = dr["cEng"].ToString();
                     // A student is counted once for every level N1 to N6 found in cEng, so level
@@ -778,7 +785,7 @@ namespace CollegePRO
 
             for (int j = 1; j <= 6; j++) gP[2, 7 + j].Value = myLevels[j].ToString();
 
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < myAge.Length; i++)
             {
                 if (myAge[i] > 0)
                 {
@@ -789,7 +796,7 @@ namespace CollegePRO
                     if (gP.RowCount == 15)
                         gP[1, gP.RowCount - 1].Value = "Born before: " + ageCutof.ToString();
                     else
-                        gP[1, gP.RowCount - 1].Value = "Born in: 19" + i.ToString();
+                        gP[1, gP.RowCount - 1].Value = "Born in: " + (1900 + i).ToString();
 
                     gP[2, gP.RowCount - 1].Value = myAge[i].ToString();
                 }
@@ -847,7 +854,7 @@ namespace CollegePRO
                 return;
             }
 
-            int[] myAge = new int[100];
+            int[] myAge = new int[Math.Max(ageCutof, DateTime.Today.Year) - 1900 + 1];
             for (int i = 0; i < 100; i++) myAge[i] = 0;
 
             int[] myLevels = new int[7];
@@ -873,11 +880,15 @@ namespace CollegePRO
 
                     CurID = dr["students.id"].ToString();
 
-                    sub = dr["IDNo"].ToString().Substring(0, 2);
-                    int stAge = Gen.StrInt(sub);
-                    // This uses the same bucketing as the block report: IDs born before the cutoff
-                    // share the bucket at index cutoff - 1901.
-                    if (stAge + 1900 < ageCutof) myAge[ageCutof - 1900 - 1]++; else myAge[stAge]++;
+                    sub = dr["IDNo"].ToString();
+                    if (sub.Length >= 2)
+                    {
+                        int stAge = Gen.StrInt(sub.Substring(0, 2));
+                        // This uses the same bucketing as the block report: IDs born before the
+                        // cutoff share the bucket at index cutoff - 1901.
+                        int stYear = (stAge + 2000 <= DateTime.Today.Year) ? stAge + 2000 : stAge + 1900;
+                        if (stYear < ageCutof) myAge[ageCutof - 1900 - 1]++; else myAge[stYear - 1900]++;
+                    }
 
                     sub = dr["cEng"].ToString();
                     for (int j = 1; j <= 6; j++)
@@ -896,7 +907,7 @@ namespace CollegePRO
 
             for (int j = 1; j <= 6; j++) gP[2, 7 + j].Value = myLevels[j].ToString();
 
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < myAge.Length; i++)
             {
                 if (myAge[i] > 0)
                 {
@@ -904,7 +915,7 @@ namespace CollegePRO
                     if (gP.RowCount == 15)
                         gP[1, gP.RowCount - 1].Value = "Born before: " + ageCutof.ToString();
                     else
-                        gP[1, gP.RowCount - 1].Value = "Born in: 19" + i.ToString();
+                        gP[1, gP.RowCount - 1].Value = "Born in: " + (1900 + i).ToString();
                     gP[2, gP.RowCount - 1].Value = myAge[i].ToString();
                 }
             }

@@ -260,9 +260,15 @@ namespace CollegePRO.Tests
         [Fact]
         public void CollegeCountsByGenderRaceLevelAndBirthYear()
         {
-            var rep = Open(Seed(), r => Click(r, "countsToolStripMenuItem1"), f => Answer(f, "1991"));
+            var main = Seed();
+            var rep = Open(main, r => Click(r, "countsToolStripMenuItem1"), f => Answer(f, "1991"));
             Assert.Equal(new[] { "2", "1", "1", "1", "1", "2" }, new[] { 0, 1, 2, 4, 7, 11 }.Select(i => Cell(rep, 2, i)));
             Assert.Equal(new[] { "Born before: 1991", "1", "Born in: 1991", "1" }, new[] { Cell(rep, 1, 14), Cell(rep, 2, 14), Cell(rep, 1, 15), Cell(rep, 2, 15) });
+
+            // Born in 2005, and a starting year after 2000.
+            Exec("Update Students set IDNo = '0502025009088' where ID = 6");
+            rep = Open(main, r => Click(r, "countsToolStripMenuItem1"), f => Answer(f, "2001"));
+            Assert.Equal(new[] { "Born before: 2001", "1", "Born in: 2005", "1" }, new[] { Cell(rep, 1, 14), Cell(rep, 2, 14), Cell(rep, 1, 15), Cell(rep, 2, 15) });
         }
 
         [Fact]
