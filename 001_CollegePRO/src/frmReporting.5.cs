@@ -149,7 +149,7 @@ namespace CollegePRO
         private void fixSubjectsremoveToolStripMenuItem_Click(object sender, EventArgs e)
         {
             MySQL = "Select * from subjects"; dr = ncSystem.DB.DBView(MySQL, MainForm.jMainDB);
-            PB1.Visible = true; int count = 0;
+            PB1.Maximum = 100; PB1.Visible = true; int count = 0;
             while(dr.Read())
             {
                 // The counter wraps at 100 to stay within the bar's range, since the total number
