@@ -144,7 +144,7 @@ namespace ncSystem
                 // The candidate is concatenated into the query; the alphabet includes a quote-free
                 // set of symbols, so the generated text cannot close the string literal.
                 jsql = "Select * from families where fPwd = '" + res + "'";
-                OleDbDataReader jAU = DB.DBView(jsql,"");
+                OleDbDataReader jAU = DB.DBView(jsql, j_conn.DataSource);
                 if (!jAU.Read()) jdone = true;
             }
 

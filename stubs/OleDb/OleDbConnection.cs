@@ -20,6 +20,15 @@ namespace System.Data.OleDb
 
         public string ConnectionString { get; set; }
 
+        public string DataSource
+        {
+            get
+            {
+                var b = new DbConnectionStringBuilder { ConnectionString = ConnectionString ?? "" };
+                return b.ContainsKey("Data Source") ? b["Data Source"].ToString() : "";
+            }
+        }
+
         public ConnectionState State
         {
             get { return Inner != null && Inner.State == ConnectionState.Open ? ConnectionState.Open : ConnectionState.Closed; }
@@ -27,8 +36,7 @@ namespace System.Data.OleDb
 
         public void Open()
         {
-            var b = new DbConnectionStringBuilder { ConnectionString = ConnectionString ?? "" };
-            string file = b.ContainsKey("Data Source") ? b["Data Source"].ToString() : "";
+            string file = DataSource;
             if (Path.DirectorySeparatorChar == '/') file = file.Replace('\\', '/');
             if (!File.Exists(file)) throw new OleDbException("Could not find file '" + file + "'.", null);
             try
