@@ -218,22 +218,22 @@ namespace ncSystem
             string strLID;
             for (int j = 0; j < lB.Items.Count; j++)
             {
-                subject = ((ncSystem.itemData)lB.Items[j])._item;
-                // Subjects are cut to 200 characters. A null subject throws here before any
+                recipient = ((ncSystem.itemData)lB.Items[j])._item;
+                // Recipients are cut to 200 characters. A null recipient throws here before any
                 // insert.
-                if(subject.Length > 200) subject = subject.Substring(0,200);
+                if(recipient.Length > 200) recipient = recipient.Substring(0,200);
 
-                recipient = ((ncSystem.itemData)lB.Items[j])._itemString;
-                // Recipients may be null here; only non-null values are cut to 150 characters.
+                subject = ((ncSystem.itemData)lB.Items[j])._itemString;
+                // Subjects may be null here; only non-null values are cut to 150 characters.
                 // Null values are bound as empty strings by DBExecParam.
-                if(recipient != null && recipient.Length > 150) recipient = recipient.Substring(0,150);
+                if(subject != null && subject.Length > 150) subject = subject.Substring(0,150);
 
                 jdetails = ((ncSystem.itemData)lB.Items[j])._itemString2;
                 attachment = ((ncSystem.itemData)lB.Items[j])._itemString3;
 
                 strLID = ((ncSystem.itemData)lB.Items[j])._itemData.ToString();
                 sql = "Insert into Email_Logs (LID, eRecipients, eSubject, eDate, eMessage, eAttachments) Values(?, ?, ?, #" + today.ToString("dd MMM yyyy HH:mm:ss") + "#, ?, ?)";
-                jdetails = DBExecParam(sql, strLID, subject, recipient, jdetails, attachment);
+                jdetails = DBExecParam(sql, strLID, recipient, subject, jdetails, attachment);
                 if (jdetails != "") addOK = false;
             }
             return addOK;
