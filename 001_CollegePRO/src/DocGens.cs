@@ -1,4 +1,4 @@
-// CollegePRO.DocGens is named by a using in MainForm.3.cs; none of its types is used by this program.
+// CollegePRO.DocGens is named by a using in MainForm.GridLoading.cs; none of its types is used by this program.
 namespace CollegePRO.DocGens
 {
 }

@@ -6,7 +6,7 @@ namespace CollegePRO
 
         /// <summary>
         /// Builds the form's controls. The control fields, components and Dispose are declared in
-        /// frmReporting.cs and frmReporting.6.cs. The grid gets its columns at run time from InitGrid.
+        /// frmReporting.cs and frmReporting.Colleges.cs. The grid gets its columns at run time from InitGrid.
         /// </summary>
         private void InitializeComponent()
         {
