@@ -4,9 +4,9 @@
 # under Mono (in Xvfb when there is no display), in the exe's folder, which holds c:/temp.
 set -euo pipefail
 cd "$(dirname "$0")/.."
-dotnet build 001_CollegePRO/CollegePRO.csproj -nologo -v q
-out=001_CollegePRO/bin/Debug/net48
-[ -f $out/CollegePRO.accdb ] || sqlite3 $out/CollegePRO.accdb < 001_CollegePRO/CollegePRO.sql
+dotnet build CollegePRO/CollegePRO.csproj -nologo -v q
+out=CollegePRO/bin/Debug/net48
+[ -f $out/CollegePRO.accdb ] || sqlite3 $out/CollegePRO.accdb < CollegePRO/CollegePRO.sql
 bash scripts/mail-servers.sh
 bash scripts/services.sh
 mkdir -p "$out/c:/temp"

@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 # Stand-in for the vendor's online services (status record, live licence status, update check)
 # and the SMS provider's credit service, which can't be had here. One small HTTP server on
-# 127.0.0.1, answering the requests ncSystem.Gen (002_ncSystem/src/Gen.Net.cs) sends:
+# 127.0.0.1, answering the requests ncSystem.Gen (ncSystem/src/Gen.Net.cs) sends:
 #   GET /ping                              the internet check: answers "OK"
 #   GET /status                            the status record, one Gen.mystats slot a line:
 #                                          slot 2 the FTP address of this machine, 6/7 its user/password

@@ -5,7 +5,7 @@ using Mono.Data.Sqlite;
 
 namespace CollegePRO.Tests
 {
-    // Makes a fresh database from the shipped schema script (001_CollegePRO/CollegePRO.sql,
+    // Makes a fresh database from the shipped schema script (CollegePRO/CollegePRO.sql,
     // copied beside the test binaries), the way the build makes CollegePRO.accdb beside the exe.
     public static class TestDb
     {
@@ -15,7 +15,7 @@ namespace CollegePRO.Tests
             if (Path.DirectorySeparatorChar == '/') path = path.Replace('\\', '/');
             string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CollegePRO.sql");
             for (string dir = AppDomain.CurrentDomain.BaseDirectory; !File.Exists(script) && dir != null; dir = Path.GetDirectoryName(dir))
-                script = Path.Combine(dir, "001_CollegePRO", "CollegePRO.sql");
+                script = Path.Combine(dir, "CollegePRO", "CollegePRO.sql");
             // An earlier test's connections may still be open on the file: it is emptied in place
             // rather than deleted, so they see the new tables and no journal of theirs meets a new file.
             try { Run(path, "DROP TABLE [{0}];"); }
