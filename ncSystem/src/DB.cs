@@ -153,26 +153,26 @@ namespace ncSystem
         public static bool addSMSLog(ListBox lB)
         {
             bool addOK = true;
-            string sCell;
+            string sName;
             DateTime jtodayDateTime = System.DateTime.Now;
+            string sCell;
             string sMsg;
-            string sLID;
             for (int j = 0; j < lB.Items.Count; j++)
             {
-                sCell = ((ncSystem.itemData)lB.Items[j])._item;
-                // Cell values are cut to 30 characters and messages to 10 after spaces are
+                sName = ((ncSystem.itemData)lB.Items[j])._item;
+                // Names are cut to 30 characters and cell numbers to 10 after spaces are
                 // removed, keeping them within the limits applied before insert.
-                if(sCell.Length > 30) sCell = sCell.Substring(0,30);
+                if(sName.Length > 30) sName = sName.Substring(0,30);
                 
-                sMsg = ((ncSystem.itemData)lB.Items[j])._itemString;
-                sMsg = sMsg.Replace(" ", "");
-                if(sMsg.Length > 10) sMsg = sMsg.Substring(0,10);
+                sCell = ((ncSystem.itemData)lB.Items[j])._itemString;
+                sCell = sCell.Replace(" ", "");
+                if(sCell.Length > 10) sCell = sCell.Substring(0,10);
 
-                sLID = ((ncSystem.itemData)lB.Items[j])._itemString2;
-                sLID = Gen.jRepIC(sLID);
+                sMsg = ((ncSystem.itemData)lB.Items[j])._itemString2;
+                sMsg = Gen.jRepIC(sMsg);
                 // A pipe in the stored text becomes a line break.
-                sLID = sLID.Replace("|",Environment.NewLine);
-                string sSN = ((ncSystem.itemData)lB.Items[j])._itemData.ToString();
+                sMsg = sMsg.Replace("|",Environment.NewLine);
+                string sLID = ((ncSystem.itemData)lB.Items[j])._itemData.ToString();
                 
                 // The date goes into the SQL as an Access #...# literal rather than a parameter;
                 // the remaining values bind to the ? markers strictly in the order given.
@@ -181,8 +181,8 @@ namespace ncSystem
                 // Positional parameters bind by order, not name, so the arguments here fill LID,
                 // Cell, rName and Message in that sequence. An empty return string means the
                 // insert succeeded.
-                sLID = DBExecParam(sSql, sSN, sMsg, sCell, sLID);
-                if (sLID != "") addOK = false;
+                sMsg = DBExecParam(sSql, sLID, sCell, sName, sMsg);
+                if (sMsg != "") addOK = false;
             }
             return addOK;
         }
@@ -372,17 +372,17 @@ namespace ncSystem
         public static bool DBConn(string DB) 
         {
 
-            string jsql;
+            string jconnString;
             string jname = DB.ToLower();
             // Names ending in mdb use the Jet provider, and all others use ACE.
             if (Gen.Right(jname, 3) == "mdb")
-                jsql = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DB;
+                jconnString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DB;
             else
-                jsql = "PROVIDER=Microsoft.ACE.OLEDB.12.0;Data Source=" + DB;
+                jconnString = "PROVIDER=Microsoft.ACE.OLEDB.12.0;Data Source=" + DB;
 
             try
             {
-                j_conn = new OleDbConnection(jsql);
+                j_conn = new OleDbConnection(jconnString);
 
                 j_conn.Open();
                 return true;
@@ -397,8 +397,8 @@ namespace ncSystem
         public static OleDbConnection DBConnSQL(string DB)
         {
             OleDbConnection jconn;
-            String jnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DB;
-            jconn = new OleDbConnection(jnectionString);
+            String jconnString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DB;
+            jconn = new OleDbConnection(jconnString);
             jconn.Open();
             return jconn;
         }
