@@ -283,7 +283,7 @@ namespace CollegePRO
             string[] arLines = System.IO.File.ReadAllLines(txtTextFile.Text);
             lTB.Items.Clear();
 
-            string sLine, iSub, iBlock, sTemp, iExamCenter, iExamTemp;
+            string sLine, iSub, iBlock, sTemp, iExamDate, iExamTemp;
             System.Data.OleDb.OleDbDataReader dr1;
             DateTime dTemp, dDate;
 
@@ -304,23 +304,23 @@ namespace CollegePRO
                     }
                     catch
                     {
-                        iExamCenter = "01/01/2000";
-                        dTemp = Gen.GetDateDT(iExamCenter, MainForm.sDateFormat);
+                        iExamDate = "01/01/2000";
+                        dTemp = Gen.GetDateDT(iExamDate, MainForm.sDateFormat);
                     }
 
                     mySQL = "Select * from DSubjects where ID = '" + iSub + iBlock + sTemp + "'";
                     dr1 = DB.DBView(mySQL, MainForm.jMainDB);
                     if (dr1.Read())
-                        iExamCenter = dr1["ExamDate"].ToString();
-                    else iExamCenter = "01/01/2001";
+                        iExamDate = dr1["ExamDate"].ToString();
+                    else iExamDate = "01/01/2001";
                     try
                     {
-                        dDate = Gen.GetDateDT(iExamCenter, MainForm.sDateFormat);
+                        dDate = Gen.GetDateDT(iExamDate, MainForm.sDateFormat);
                     }
                     catch 
                     {
-                        iExamCenter = "01/01/2001";
-                        dDate = Gen.GetDateDT(iExamCenter, MainForm.sDateFormat);
+                        iExamDate = "01/01/2001";
+                        dDate = Gen.GetDateDT(iExamDate, MainForm.sDateFormat);
                     }
                     lTB.Items.Add(iBlock + "-" + iSub + "-" + sTemp + "->" + dTemp.ToString("dd MMM yyyy") + "  == DB = " + dDate.ToString("dd MMM yyyy"));
                 }
@@ -337,7 +337,7 @@ namespace CollegePRO
             string[] arLines = System.IO.File.ReadAllLines(txtTextFile.Text);
             lTB.Items.Clear();
 
-            string sLine, iSub, iBlock, sTemp, iExamCenter, iExamIID, iExamTemp, sHour, sMinute;
+            string sLine, iSub, iBlock, sTemp, iExamDate, iExamIID, iExamTemp, sHour, sMinute;
             mySQL = "Update dsubjects set Future3 = 'NO' where exdate = '201511'";
             mySQL = DB.DBExec(mySQL);
             if (mySQL != "")
@@ -371,10 +371,10 @@ namespace CollegePRO
                         mySQL = "Select * from DSubjects where ID = '" + iExamIID + "'";
                         dr1 = DB.DBView(mySQL, MainForm.jMainDB);
                         if (dr1.Read())
-                            iExamCenter = dr1["ExamDate"].ToString();
+                            iExamDate = dr1["ExamDate"].ToString();
                         else
                         {
-                            iExamCenter = "01/01/2014";
+                            iExamDate = "01/01/2014";
                             iBad2++;
                         }
                         mySQL = "Update dSubjects set ExamDate = #" + dTemp.ToString("dd MMM yyyy HH:mm:ss") + "#, Future3 = 'YES' where ID = '" + iExamIID + "'";
@@ -396,7 +396,7 @@ namespace CollegePRO
             string[] arLines = System.IO.File.ReadAllLines(txtTextFile.Text);
             lTB.Items.Clear();
 
-            string sLine, iSub, iBlock, sTemp, iExamCenter, iExamIID, iExamTemp;
+            string sLine, iSub, iBlock, sTemp, iExamDate, iExamIID, iExamTemp;
             System.Data.OleDb.OleDbDataReader dr1;
             DateTime dTemp, dDate;
 
@@ -419,8 +419,8 @@ namespace CollegePRO
                     while (dr1.Read())
                     {
                         iTot++;
-                        iExamCenter = dr1["ExamDate"].ToString();
-                        dDate = Gen.GetDateDT(iExamCenter, MainForm.sDateFormat);
+                        iExamDate = dr1["ExamDate"].ToString();
+                        dDate = Gen.GetDateDT(iExamDate, MainForm.sDateFormat);
                         if (dDate != dTemp)
                         {
                             lTB.Items.Add(iBlock + "-" + iSub + "-" + sTemp + "->" + dTemp.ToString("dd MMM yyyy") + "  == DB = " + dDate.ToString("dd MMM yyyy"));
@@ -1147,7 +1147,7 @@ namespace CollegePRO
 
         private void btnCopyCSV_Click(object sender, EventArgs e)
         {
-            string sIDNo, sVat, sDate, sNet, sMarks, sExam, sInits, sID, sCourse, sSubject, sGroup, sCl, sCN, sI2, sTitle, sCallName;
+            string sIDNo, sVat, sNames, sSurname, sEmail, sPostalAddress, sInits, sID, sStudentType, sRace, sGender, sSNo, sPostCode, sBlock, sTitle, sCallName;
             bool bB;
             ListBox L = new ListBox();
             ListBox L1 = new ListBox();
@@ -1186,33 +1186,33 @@ namespace CollegePRO
 
                 if (bStudentDone == false)
                 {
-                    sDate = gCSV[3, i].Value.ToString().Trim().ToUpper() + " " + gCSV[4, i].Value.ToString().Trim(); //names
-                    sDate = sDate.Trim().ToUpper();
-                    sDate = Gen.jRepIC(sDate).ToUpper();
-                    sNet = gCSV[2, i].Value.ToString().Trim().ToUpper(); //surname
-                    sNet = Gen.jRepIC(sNet);
+                    sNames = gCSV[3, i].Value.ToString().Trim().ToUpper() + " " + gCSV[4, i].Value.ToString().Trim(); //names
+                    sNames = sNames.Trim().ToUpper();
+                    sNames = Gen.jRepIC(sNames).ToUpper();
+                    sSurname = gCSV[2, i].Value.ToString().Trim().ToUpper(); //surname
+                    sSurname = Gen.jRepIC(sSurname);
                     
                     sVat = gCSV[5, i].Value.ToString().Trim(); //Cell
-                    sMarks = gCSV[6, i].Value.ToString().Trim(); //email
-                    if (sMarks == "") sMarks = ".";
-                    sExam = gCSV[7, i].Value.ToString().Trim() + NL + gCSV[8, i].Value.ToString().Trim() + NL + gCSV[9, i].Value.ToString().Trim(); // postal address
-                    sExam = sExam.Trim();
-                    sExam = Gen.jRepIC(sExam);
+                    sEmail = gCSV[6, i].Value.ToString().Trim(); //email
+                    if (sEmail == "") sEmail = ".";
+                    sPostalAddress = gCSV[7, i].Value.ToString().Trim() + NL + gCSV[8, i].Value.ToString().Trim() + NL + gCSV[9, i].Value.ToString().Trim(); // postal address
+                    sPostalAddress = sPostalAddress.Trim();
+                    sPostalAddress = Gen.jRepIC(sPostalAddress);
 
-                    sCN = gCSV[9, i].Value.ToString().Trim(); //Postcode
-                    sGroup = gCSV[10, i].Value.ToString().Trim().ToUpper(); //Gender
-                    sSubject = gCSV[11, i].Value.ToString().Trim().ToUpper(); //Race
-                    sCl = gCSV[12, i].Value.ToString().Trim(); //Student number
+                    sPostCode = gCSV[9, i].Value.ToString().Trim(); //Postcode
+                    sGender = gCSV[10, i].Value.ToString().Trim().ToUpper(); //Gender
+                    sRace = gCSV[11, i].Value.ToString().Trim().ToUpper(); //Race
+                    sSNo = gCSV[12, i].Value.ToString().Trim(); //Student number
 
-                    sCourse = gCSV[18, i].Value.ToString().Trim().ToUpper(); //Student Type
-                    if (sCourse == "F") sCourse = "1"; else sCourse = "4";
+                    sStudentType = gCSV[18, i].Value.ToString().Trim().ToUpper(); //Student Type
+                    if (sStudentType == "F") sStudentType = "1"; else sStudentType = "4";
                     
-                    sInits = getInits(sDate);
-                    if (sGroup == "F") sTitle = "Miss"; else sTitle = "Mr";
+                    sInits = getInits(sNames);
+                    if (sGender == "F") sTitle = "Miss"; else sTitle = "Mr";
                     
                     sID = getBirthday(sIDNo);
-                    sCallName = getCallName(sDate);
-                    sI2 = gCSV[14, i].Value.ToString().Trim(); //Block
+                    sCallName = getCallName(sNames);
+                    sBlock = gCSV[14, i].Value.ToString().Trim(); //Block
 
                     sStudentNo = MainForm.sCentreNo;
 
@@ -1221,18 +1221,18 @@ namespace CollegePRO
                     iLastStudent.ToString() + ",'" +
                     sqlText(sIDNo) + "', '" +
                     sTitle + "', '" +
-                    sDate + "', '" +
+                    sNames + "', '" +
                     sqlText(sInits) + "', '" +
-                    sNet + "', '" +
+                    sSurname + "', '" +
                     sCallName + "', #" +
                     sID + "#, '" +
-                    sqlText(sMarks) + "', 'E', '" +
-                    sqlText(sSubject) + "', '" +
-                    sqlText(sCl) + "', '" +
-                    sqlText(sCN) + "', '4', '.', '.', '" +
+                    sqlText(sEmail) + "', 'E', '" +
+                    sqlText(sRace) + "', '" +
+                    sqlText(sSNo) + "', '" +
+                    sqlText(sPostCode) + "', '4', '.', '.', '" +
                     sqlText(sVat) + "', '.', '" +
-                    sExam + "', '" +
-                    sqlText(gCSV[8, i].Value.ToString().Trim()) + " student added by GALVOLIO', '"+sqlText(sGroup)+"')";
+                    sPostalAddress + "', '" +
+                    sqlText(gCSV[8, i].Value.ToString().Trim()) + " student added by GALVOLIO', '"+sqlText(sGender)+"')";
 
                     sInits = DB.DBExec(mySQL);
 
@@ -1848,7 +1848,7 @@ namespace CollegePRO
 
         private void btnImportStudents_Click(object sender, EventArgs e)
         {
-            string sIDNo, sDate, sSN, sFN, sDescr, sPers, sExam, sTitle, sInits, sID, sSubject, sCl, sCN, sGroup, sA, sTelephone1, sCell, sEmail1;
+            string sIDNo, sNames, sSN, sFN, sDescr, sGender, sTown, sTitle, sInits, sBDate, sPostalAddress, sCallName, sSNo, sPostCode, sRace, sTelephone1, sCell, sEmail1;
 
             ListBox LIID = new ListBox();
             ListBox LIDNo = new ListBox();
@@ -1884,33 +1884,33 @@ namespace CollegePRO
                 if (arS[37].Length > 10) arS[37] = arS[37].Substring(0, 10);
 
                 sTitle = arS[35];
-                sDate = arS[3];
-                sDate = Gen.jRepIC(sDate);
+                sNames = arS[3];
+                sNames = Gen.jRepIC(sNames);
                 sSN = arS[2];
                 sSN = Gen.jRepIC(sSN);
                 sIDNo = arS[4];
                 if (sIDNo.Length < 13) sIDNo = sIDNo.PadLeft(13, '0');
                 if (sIDNo.Length > 13) sIDNo = sIDNo.Substring(0,13);
-                sPers = arS[11];
-                if (sPers.Length > 1)
+                sGender = arS[11];
+                if (sGender.Length > 1)
                 {
-                    if (sPers.ToUpper() == "MALE")
-                        sPers = "M";
+                    if (sGender.ToUpper() == "MALE")
+                        sGender = "M";
                     else
-                        sPers = "F";
+                        sGender = "F";
                 }
                 sInits = getInits(arS[3]);
-                if (sPers == "F") sTitle = "Miss"; else sTitle = "Mr";
+                if (sGender == "F") sTitle = "Miss"; else sTitle = "Mr";
                 if (arS[8] == "" || arS[8] == "0")
-                    sCl = getCallName(sDate);
-                else sCl = arS[8];
-                sCl = Gen.jRepIC(sCl);
-                sID = getBirthday(sIDNo);
-                sCN = arS[5]; //Student number
-                sSubject = arS[13]; //postal address
+                    sCallName = getCallName(sNames);
+                else sCallName = arS[8];
+                sCallName = Gen.jRepIC(sCallName);
+                sBDate = getBirthday(sIDNo);
+                sSNo = arS[5]; //Student number
+                sPostalAddress = arS[13]; //postal address
                 sFN = arS[14]; //street
-                sExam = arS[15]; //town
-                sGroup = arS[16]; //postal code
+                sTown = arS[15]; //town
+                sPostCode = arS[16]; //postal code
 
                 sTelephone1 = arS[19]; //tel
                 sCell = arS[20]; //cell
@@ -1932,26 +1932,26 @@ namespace CollegePRO
                 sDescr = sDescr + "....Email = "+arS[33];
                 sDescr = Gen.jRepIC(sDescr);
 
-                sA = arS[10];
+                sRace = arS[10];
 
                 mySQL = "Insert into Students(ID, IDNo, Title, SName, Init, Surname, CallName, Bdate, Email, Lang, Race, SNo, PostalCode, Apprentice, TelW, TelH, Cell, Fax, sAddress, Comment, Gender) Values(" +
                 iStudentID.ToString() + ",'" +
                 sqlText(sIDNo) + "', '" +
                 sTitle + "', '" +
-                sDate + "', '" +
+                sNames + "', '" +
                 sqlText(sInits) + "', '" +
                 sSN + "', '" +
-                sCl + "', #" +
-                sID + "#, '" +
+                sCallName + "', #" +
+                sBDate + "#, '" +
                 sqlText(sEmail1) + "', 'E', '" +
-                sqlText(sA) + "', '" +
-                sqlText(sCN) + "', '" +
-                sqlText(sGroup) + "', '4', '" +
+                sqlText(sRace) + "', '" +
+                sqlText(sSNo) + "', '" +
+                sqlText(sPostCode) + "', '4', '" +
                 sqlText(sTelephone1)+ "', '.', '" +
                 sqlText(sCell) + "', '.', '" +
-                sqlText(sFN) + " " + sqlText(sExam) + "', '" +
+                sqlText(sFN) + " " + sqlText(sTown) + "', '" +
                 sDescr + "', '" +
-                sqlText(sPers) + "')";
+                sqlText(sGender) + "')";
                 sFN = DB.DBExec(mySQL);
 
                 if (sFN != "")
