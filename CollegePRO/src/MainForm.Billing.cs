@@ -432,17 +432,17 @@ namespace CollegePRO
             {
                 if (secLevel < 3)
                     return;
-                string tSid = gCompInvStudents[6, myHit.RowIndex].Value.ToString();
-                if (tSid == "NO")
-                    tSid = "True";
+                string tPaid = gCompInvStudents[6, myHit.RowIndex].Value.ToString();
+                if (tPaid == "NO")
+                    tPaid = "True";
                 else
-                    tSid = "False";
+                    tPaid = "False";
                 string tID = gCompInvStudents[5, myHit.RowIndex].Value.ToString();
-                MySQL = "Update SInvoices set Paid = " + tSid + " where ID = " + tID;
+                MySQL = "Update SInvoices set Paid = " + tPaid + " where ID = " + tID;
                 MySQL = DB.DBExec(MySQL);
                 if (MySQL == "")
                 {
-                    gCompInvStudents[6, myHit.RowIndex].Value = Gen.jsYN(tSid);
+                    gCompInvStudents[6, myHit.RowIndex].Value = Gen.jsYN(tPaid);
                     int cRow = gCompanyInvoices.SelectedCells[0].RowIndex;
                     string sCID = gCompanyInvoices[0, cRow].Value.ToString();
                     bool sPaid = updateCompIfPaid(sCID);
@@ -508,7 +508,7 @@ namespace CollegePRO
             string iNo = gCompanyInvoices[0, i].Value.ToString();
             string iNoText = jData[15] + "C" + Gen.StrInt(iNo).ToString("00000");
             string lMyComp = lCompany;
-            string lConame = gCompanies[0, gCompanies.SelectedCells[0].RowIndex].Value.ToString();
+            string lCompID = gCompanies[0, gCompanies.SelectedCells[0].RowIndex].Value.ToString();
             string lEMail = gCompanies[6, gCompanies.SelectedCells[0].RowIndex].Value.ToString();
             if (!Gen.CheckeMailAddress(lEMail))
             {
@@ -517,7 +517,7 @@ namespace CollegePRO
             }
             MySQL = "{CInvoices.ID} = " + iNo;
             ReportDocument cryRpt = new ReportDocument();
-            string tPDF = tempFolder + lConame + "_" + iNo + ".PDF";
+            string tPDF = tempFolder + lCompID + "_" + iNo + ".PDF";
             try
             {
                 cryRpt.Load(lReport);
@@ -540,7 +540,7 @@ namespace CollegePRO
                 MessageBox.Show("Error while creating the PDF invoice?", "File Error");
             else
             {
-                frmEMail tmpF = new frmEMail(lMyComp, lConame, lEMail, tPDF, "");
+                frmEMail tmpF = new frmEMail(lMyComp, lCompID, lEMail, tPDF, "");
                 tmpF.ShowDialog();
             }
 

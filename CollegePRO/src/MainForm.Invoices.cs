@@ -323,9 +323,9 @@ namespace CollegePRO
             if (gStudents.SelectedRows.Count == 0) return;
             int iRow = gStudents.SelectedCells[0].RowIndex;
             string cID = gStudents[0, iRow].Value.ToString();
-            string cSIDNo = gStudents[3, iRow].Value.ToString() + " " + gStudents[2, iRow].Value.ToString();
-            string cAlias = gStudents[8, iRow].Value.ToString();
-            frmAttachments frmAtt = new frmAttachments(Gen.StrInt(cID), cSIDNo, cAlias);
+            string cName = gStudents[3, iRow].Value.ToString() + " " + gStudents[2, iRow].Value.ToString();
+            string cEmail = gStudents[8, iRow].Value.ToString();
+            frmAttachments frmAtt = new frmAttachments(Gen.StrInt(cID), cName, cEmail);
             frmAtt.ShowDialog();
             if (frmAtt.cResult == "Yes") gStudents[12, iRow].Value = "A";
             else gStudents[12, iRow].Value = "";
@@ -416,8 +416,8 @@ namespace CollegePRO
                 jData[6, i] = gStudents[8, i].Value.ToString();         // sAlias
                 i++;
             }
-            frmSMSe frmMail = new frmSMSe(jData, gStudents.RowCount);
-            frmMail.ShowDialog();
+            frmSMSe frmSMSe1 = new frmSMSe(jData, gStudents.RowCount);
+            frmSMSe1.ShowDialog();
         }
         private void tsEmailManagement_Click(object sender, EventArgs e)
         {

@@ -2423,15 +2423,15 @@ namespace CollegePRO
         private void btnUpdateDBWithNewDates_Click(object sender, EventArgs e)
             {
             int ii = 0;
-            string sStudent, sDate, sDate2, sActive;
+            string sSubjectID, sDate, sDate2, sActive;
             for (int i = 0; i < lOfferrings.Items.Count; i++)
                 {
-                sStudent = ((ncSystem.itemData)lOfferrings.Items[i])._itemString;
+                sSubjectID = ((ncSystem.itemData)lOfferrings.Items[i])._itemString;
                 sDate = ((ncSystem.itemData)lOfferrings.Items[i])._itemString2;
                 sDate2 = ((ncSystem.itemData)lOfferrings.Items[i])._itemString3;
                 sActive = ((ncSystem.itemData)lOfferrings.Items[i])._itemString4;
 
-                MySQL = "update subjects set examdate = #" + sDate + "#, Future1 = '" + sDate2 + "', SubjectActive = " + sActive + " where ID = " + sStudent;
+                MySQL = "update subjects set examdate = #" + sDate + "#, Future1 = '" + sDate2 + "', SubjectActive = " + sActive + " where ID = " + sSubjectID;
                 MySQL = ncSystem.DB.DBExec(MySQL);
                 if (MySQL != "")
                     MessageBox.Show(MySQL, "ERROR");
