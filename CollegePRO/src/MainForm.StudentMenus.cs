@@ -358,7 +358,7 @@ namespace CollegePRO
             this.Cursor = Cursors.WaitCursor;
             string jID = gStudentInvoices[0, i].Value.ToString();
             string jName = gStudents[2, gStudents.SelectedCells[0].RowIndex].Value.ToString() + " " + gStudents[3, gStudents.SelectedCells[0].RowIndex].Value.ToString();
-            string jStudentNumber = gStudents[0, gStudents.SelectedCells[0].RowIndex].Value.ToString(); 
+            string jStudentID = gStudents[0, gStudents.SelectedCells[0].RowIndex].Value.ToString(); 
             string jEmail = gStudents[8, gStudents.SelectedCells[0].RowIndex].Value.ToString();
             
             if (!Gen.CheckeMailAddress(jEmail))
@@ -376,7 +376,7 @@ namespace CollegePRO
             CrystalDecisions.CrystalReports.Engine.ReportDocument rpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
 
             this.Cursor = Cursors.WaitCursor;
-            jFilePath = tempFolder + jStudentNumber + "_" + jID + ".PDF";
+            jFilePath = tempFolder + jStudentID + "_" + jID + ".PDF";
             myTitle = "ENROLLMENT LETTER & INVOICE: " + jInvoiceNo + " for: " + jName;
             myTitle = jInput("Invoice title:", "INVOICE", myTitle);
             if (myTitle != "")
@@ -403,7 +403,7 @@ namespace CollegePRO
                 if (!File.Exists(jFilePath)) MessageBox.Show("Error while creating the PDF invoice?" + NewLine + jFilePath, "File Error");
                 else
                 {
-                    frmEMail frm = new frmEMail(jName, jStudentNumber, jEmail, jFilePath, "");
+                    frmEMail frm = new frmEMail(jName, jStudentID, jEmail, jFilePath, "");
                     frm.ShowDialog();
                 }
             }
@@ -458,9 +458,9 @@ namespace CollegePRO
             int r = gStudents.SelectedCells[0].RowIndex;
             string sID = gStudents[0, r].Value.ToString();
             string name = gStudents[10, r].Value.ToString() + " " + gStudents[2, r].Value.ToString();
-            string stun = gStudents[1, r].Value.ToString();
+            string sIDNo = gStudents[1, r].Value.ToString();
 
-            frmStudyMaterial frmStudy = new frmStudyMaterial(sID, name, stun);
+            frmStudyMaterial frmStudy = new frmStudyMaterial(sID, name, sIDNo);
             frmStudy.ShowDialog();
         }
 
@@ -710,11 +710,11 @@ namespace CollegePRO
 
             string myLine = "Hi, " + gStudents[10, i].Value.ToString() + NewLine + "You have been enrolled " + sSubjects + NewLine + "The outstanding amount is: R" + lblInvTot.Text + NewLine + "Your invoice was emailed to you" + NewLine + "Contact us if you have any queries" + NewLine + xCompany + NewLine + xTel;
             string strCellNo = gStudents[4, i].Value.ToString();
-            string studDB = gStudents[0, i].Value.ToString();
+            string studID = gStudents[0, i].Value.ToString();
             string studName = gStudents[10, i].Value.ToString();
             string studSurname = gStudents[2, i].Value.ToString();
 
-            frmSMS frmSMS = new frmSMS(studDB, strCellNo, studName, studSurname, myLine);
+            frmSMS frmSMS = new frmSMS(studID, strCellNo, studName, studSurname, myLine);
             frmSMS.ShowDialog();
         }
 

@@ -283,8 +283,8 @@ namespace CollegePRO
 		/// </summary>
 		private void setProvinces(string What)
 		{
-			int bob = Gen.StrInt(What.Substring(0, 1));
-			lProvince.SelectedIndex = bob - 1;
+			int iProvince = Gen.StrInt(What.Substring(0, 1));
+			lProvince.SelectedIndex = iProvince - 1;
 		}
 
 		private void btnCancel_Click(object sender, EventArgs e)

@@ -517,13 +517,13 @@ namespace CollegePRO
 
         public static Boolean checkforTEMP()    // check existence of Temp directory
         {
-            String xtrainer = "c:\\GALVOLIO\\temp";
-            if (!Directory.Exists(xtrainer))    // create the directory if it does not exist
+            String tempFolder = "c:\\GALVOLIO\\temp";
+            if (!Directory.Exists(tempFolder))    // create the directory if it does not exist
             {
-                Directory.CreateDirectory(xtrainer);
+                Directory.CreateDirectory(tempFolder);
             }
             // Reports whether the folder exists after trying to create it.
-            if (Directory.Exists(xtrainer)) return true; else return false;
+            if (Directory.Exists(tempFolder)) return true; else return false;
         }
 
         private void btnAddUnpaidInvoices_Click(object sender, EventArgs e)

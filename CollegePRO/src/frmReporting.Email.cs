@@ -734,8 +734,8 @@ namespace CollegePRO
 
             string CurID = "";
 
-            int StCount, maleCount, femaleCount, Acount, Acount1, Acount2, Acount3, Acount4;
-            StCount = 0; maleCount = 0; femaleCount = 0; Acount = 0; Acount1 = 0; Acount2 = 0; Acount3 = 0; Acount4 = 0;
+            int StCount, maleCount, femaleCount, asianCount, indianCount, colouredCount, africanCount, whiteCount;
+            StCount = 0; maleCount = 0; femaleCount = 0; asianCount = 0; indianCount = 0; colouredCount = 0; africanCount = 0; whiteCount = 0;
 
             dr = DB.DBView(MySQL, MainForm.jMainDB);
             while (dr.Read())
@@ -746,11 +746,11 @@ namespace CollegePRO
                 {
                     StCount++;
                     if (dr["gender"].ToString() == "F") femaleCount++; else maleCount++;
-                    if (dr["race"].ToString() == "A") Acount++;
-                    if (dr["race"].ToString() == "B") Acount3++;
-                    if (dr["race"].ToString() == "C") Acount2++;
-                    if (dr["race"].ToString() == "I") Acount1++;
-                    if (dr["race"].ToString() == "W") Acount4++;
+                    if (dr["race"].ToString() == "A") asianCount++;
+                    if (dr["race"].ToString() == "B") africanCount++;
+                    if (dr["race"].ToString() == "C") colouredCount++;
+                    if (dr["race"].ToString() == "I") indianCount++;
+                    if (dr["race"].ToString() == "W") whiteCount++;
 
                     CurID = dr["students.id"].ToString();
                     
@@ -777,11 +777,11 @@ namespace CollegePRO
             gP[2, 0].Value = StCount.ToString();
             gP[2, 1].Value = femaleCount.ToString();
             gP[2, 2].Value = maleCount.ToString();
-            gP[2, 3].Value = Acount.ToString();
-            gP[2, 4].Value = Acount3.ToString();
-            gP[2, 5].Value = Acount2.ToString();
-            gP[2, 6].Value = Acount1.ToString();
-            gP[2, 7].Value = Acount4.ToString();
+            gP[2, 3].Value = asianCount.ToString();
+            gP[2, 4].Value = africanCount.ToString();
+            gP[2, 5].Value = colouredCount.ToString();
+            gP[2, 6].Value = indianCount.ToString();
+            gP[2, 7].Value = whiteCount.ToString();
 
             for (int j = 1; j <= 6; j++) gP[2, 7 + j].Value = myLevels[j].ToString();
 
@@ -862,8 +862,8 @@ namespace CollegePRO
 
             string CurID = "";
 
-            int StCount, maleCount, femaleCount, Acount, Acount1, Acount2, Acount3, Acount4;
-            StCount = 0; maleCount = 0; femaleCount = 0; Acount = 0; Acount1 = 0; Acount2 = 0; Acount3 = 0; Acount4 = 0;
+            int StCount, maleCount, femaleCount, asianCount, indianCount, colouredCount, africanCount, whiteCount;
+            StCount = 0; maleCount = 0; femaleCount = 0; asianCount = 0; indianCount = 0; colouredCount = 0; africanCount = 0; whiteCount = 0;
 
             dr = DB.DBView(MySQL, MainForm.jMainDB);
             while (dr.Read())
@@ -872,11 +872,11 @@ namespace CollegePRO
                 {
                     StCount++;
                     if (dr["gender"].ToString() == "F") femaleCount++; else maleCount++;
-                    if (dr["race"].ToString() == "A") Acount++;
-                    if (dr["race"].ToString() == "B") Acount3++;
-                    if (dr["race"].ToString() == "C") Acount2++;
-                    if (dr["race"].ToString() == "I") Acount1++;
-                    if (dr["race"].ToString() == "W") Acount4++;
+                    if (dr["race"].ToString() == "A") asianCount++;
+                    if (dr["race"].ToString() == "B") africanCount++;
+                    if (dr["race"].ToString() == "C") colouredCount++;
+                    if (dr["race"].ToString() == "I") indianCount++;
+                    if (dr["race"].ToString() == "W") whiteCount++;
 
                     CurID = dr["students.id"].ToString();
 
@@ -899,11 +899,11 @@ namespace CollegePRO
             gP[2, 0].Value = StCount.ToString();
             gP[2, 1].Value = femaleCount.ToString();
             gP[2, 2].Value = maleCount.ToString();
-            gP[2, 3].Value = Acount.ToString();
-            gP[2, 4].Value = Acount3.ToString();
-            gP[2, 5].Value = Acount2.ToString();
-            gP[2, 6].Value = Acount1.ToString();
-            gP[2, 7].Value = Acount4.ToString();
+            gP[2, 3].Value = asianCount.ToString();
+            gP[2, 4].Value = africanCount.ToString();
+            gP[2, 5].Value = colouredCount.ToString();
+            gP[2, 6].Value = indianCount.ToString();
+            gP[2, 7].Value = whiteCount.ToString();
 
             for (int j = 1; j <= 6; j++) gP[2, 7 + j].Value = myLevels[j].ToString();
 
