@@ -92,8 +92,8 @@ namespace CollegePRO
                 if (dr1.Read())
                 {
                     sStudent = dr1["myStudent"].ToString() + " " + dr1["myINIT"].ToString();
-                    mySQL = "Update CITEMS set Student = '" + sStudent + "', sIDNo = '" + dr1["myID"].ToString() + "' where ID = " + ((itemData)LCITEMID.Items[i])._item;
-                    mySQL = DB.DBExec(mySQL);
+                    mySQL = "Update CITEMS set Student = ?, sIDNo = ? where ID = " + ((itemData)LCITEMID.Items[i])._item;
+                    mySQL = DB.DBExecParam(mySQL, sStudent, dr1["myID"].ToString());
                     if (mySQL != "")
                         LB.Items.Add("IID = " + ((itemData)LCITEMID.Items[i])._itemData.ToString() + " CITEMS.ID = " + ((itemData)LCITEMID.Items[i])._item + " !!! " + mySQL);
                 }
@@ -190,8 +190,8 @@ namespace CollegePRO
 
                 if (sString1.Length > 0)
                 {
-                    mySQL = "Update students set CallName = '" + sString1 + "', sName = '" + sString2 + "', Surname = '" + sString3 + "' where id = " + dr["myID"].ToString();
-                    mySQL = DB.DBExec(mySQL);
+                    mySQL = "Update students set CallName = ?, sName = ?, Surname = ? where id = " + dr["myID"].ToString();
+                    mySQL = DB.DBExecParam(mySQL, sString1, sString2, sString3);
                     if (mySQL == "")
                         LB.Items.Add(dr["myNames"].ToString().Trim() + " = " + sString1);
                     else
@@ -937,7 +937,7 @@ namespace CollegePRO
 
         private string getInits(string lNames)
         {
-            string sI = lNames[0].ToString();
+            string sI = lNames.Length > 0 ? lNames[0].ToString() : "";
             int i = lNames.IndexOf(" ");
             while (i > 0)
             {
@@ -963,7 +963,7 @@ namespace CollegePRO
             idNo = lIDNo.Substring(4, 2);
             iD = Gen.StrInt(idNo);
             DateTime dT;
-            if (iM < 1 || iM > 12 || iD < 1 || iD > 31)
+            if (iM < 1 || iM > 12 || iD < 1 || iD > DateTime.DaysInMonth(iY, iM))
                 dT = new DateTime(1950, 1, 1);
             else
                 dT = new DateTime(iY, iM, iD);
@@ -1142,7 +1142,8 @@ namespace CollegePRO
         {
             int iColumn = e.ColumnIndex;
             int iRow = e.RowIndex;
-            MainForm.jInput("Show cell", "CELL", gCSV[iColumn, iRow].Value.ToString());
+            if (iRow < 0 || iColumn < 0) return;
+            MainForm.jInput("Show cell", "CELL", Convert.ToString(gCSV[iColumn, iRow].Value));
         }
 
         private void btnCopyCSV_Click(object sender, EventArgs e)

@@ -341,7 +341,7 @@ namespace ncSystem
         /// Returns an empty string on success and the exception message on failure, so callers test
         /// for "" rather than catching.
         /// </summary>
-        private static string DBExecParam(string lSQL, params string[] lValues)
+        public static string DBExecParam(string lSQL, params string[] lValues)
         {
             try
             {

@@ -101,12 +101,12 @@ namespace CollegePRO.Tests
         [Fact]
         public void FixCitemsWritesEachInvoicesStudentAndListsTheOrphans()
         {
-            var f = Open(Stu + "5, '9001015009087', 'Sipho', 'Adams', 'S', 'Sipho')",
+            var f = Open(Stu + "5, '9001015009087', 'Sipho', 'O''Neil', 'S', 'Sipho')",
                 "Insert into SInvoices(ID, SID) Values(3, 5)",
                 "Insert into CItems(ID, CID, IID, Student) Values(1, 1, 3, '')",
                 "Insert into CItems(ID, CID, IID, Student) Values(2, 1, 9, '')");
             B(f, "btnFix_CITEMS");
-            Assert.Equal("Adams S|9001015009087", Q("Select Student & '|' & sIDNo from CItems where ID = 1"));
+            Assert.Equal("O'Neil S|9001015009087", Q("Select Student & '|' & sIDNo from CItems where ID = 1"));
             Run(() => C<ListBox>(f, "LB").SelectedIndex = 0);
             Handler(f, "LB_Click");
             Assert.Equal("IID = 9 CITEMS.ID = 2", C<TextBox>(f, "txtSInvoicesErrors").Text);
@@ -127,9 +127,9 @@ namespace CollegePRO.Tests
         [Fact]
         public void FixCallNameTakesTheFirstNameAndSqueezesSpaces()
         {
-            var f = Open(Stu + "5, '1', 'John  Peter', 'Van  Wyk', 'J', '')");
+            var f = Open(Stu + "5, '1', 'John  Peter', 'D''Arcy  Van  Wyk', 'J', '')");
             B(f, "btnFixCallName");
-            Assert.Equal("John|John Peter|Van Wyk", Q("Select CallName & '|' & SName & '|' & Surname from Students"));
+            Assert.Equal("John|John Peter|D'Arcy Van Wyk", Q("Select CallName & '|' & SName & '|' & Surname from Students"));
             Assert.Equal(new[] { "John  Peter = John" }, Items(f, "LB"));
         }
 
@@ -280,6 +280,8 @@ namespace CollegePRO.Tests
             Assert.Equal(sid + "|" + iid + "|0001604021|Business|1", Q("Select SID & '|' & IID & '|' & SubjectNo & '|' & FOS & '|' & Att from Subjects"));
             OnDialog = d => Assert.Equal("Mokoena", C<TextBox>(d, "txtInput").Text);
             Run(() => Call(f, "gCSV_CellDoubleClick", null, new DataGridViewCellEventArgs(2, 0)));
+            OnDialog = d => Assert.True(false, "no cell: " + d.Text);
+            Run(() => Call(f, "gCSV_CellDoubleClick", null, new DataGridViewCellEventArgs(2, -1)));
             string shown = Shown(() => B(f, "btnExcelCSV"));
             using (var wb = new XLWorkbook(shown)) Assert.Equal("Mokoena", wb.Worksheet(1).Cell(3, 3).GetString());
         }
@@ -295,6 +297,12 @@ namespace CollegePRO.Tests
             Assert.StartsWith("01/01/1998", Q("Select Bdate from Students"));
             Assert.Equal("1", Q("Select count(*) from Students"));
             Assert.Equal("Block 201711", Q("Select iDesc from SInvoices where SID = (Select ID from Students)"));
+
+            // No first names, and an ID number with a day past the month's end (30 February).
+            Run(() => Set(f, "txtFN_ImportStudents", Xlsx("|Mr|Dlamini||9802300800085|S124".Split('|'))));
+            B(f, "btnReadExcel_ImportStudents", "btnImportStudents");
+            Assert.Equal("|Dlamini", Q("Select Init & '|' & Surname from Students"));
+            Assert.StartsWith("01/01/1950", Q("Select Bdate from Students"));
         }
 
         [Fact]
