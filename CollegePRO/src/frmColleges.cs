@@ -126,11 +126,6 @@ namespace CollegePRO {
 
             int x; int mCt = 0; bool mEOF = false;
             string s,sno,cName;
-            string sSQL = "delete * from colleges";
-            sSQL = DB.DBExec(sSQL);
-            if (sSQL != "") {
-                MessageBox.Show(sSQL, "Error while deleting old colleges");return;
-            }
             Microsoft.Office.Interop.Excel.Application xApp;
             Microsoft.Office.Interop.Excel.Workbook xTestWb;
             Microsoft.Office.Interop.Excel.Worksheet xTestWs;
@@ -144,6 +139,13 @@ namespace CollegePRO {
 
             xTestWs = (Microsoft.Office.Interop.Excel.Worksheet)xTestWb.Worksheets["Sheet1"];
             xTestRange = xTestWs.UsedRange;
+            // The old colleges are replaced in one transaction, so an import that stops keeps them.
+            string sSQL = DB.DBExec("Begin Transaction");
+            if (sSQL == "") sSQL = DB.DBExec("delete * from colleges");
+            if (sSQL != "") {
+                DB.DBExec("Rollback Transaction");
+                MessageBox.Show(sSQL, "Error while deleting old colleges");return;
+            }
 
             while (!mEOF) {
                 mCt++;lblImportStatus.Text = "Row "+mCt.ToString();
@@ -152,15 +154,17 @@ namespace CollegePRO {
                 if ((s == null) || (s == "") || (mCt>1000)) {mEOF = true;continue; }
                 x = s.Length;s = s.Substring(0, x-1).Trim();
                 x = s.IndexOf(" ");
-                if (x < 0) {MessageBox.Show("Row "+mCt.ToString()+": "+s, "Invalid row");mEOF = true;continue;}
+                if (x < 0) {DB.DBExec("Rollback Transaction");MessageBox.Show("Row "+mCt.ToString()+": "+s, "Invalid row");return;}
                 sno = s.Substring(0,x);while(sno.Length < 10) {sno = "0" + sno;}
                 cName = s.Substring(x+1);
                 sSQL = "Insert into Colleges (College, CentreNo) Values('"+Gen.jRepIC(cName)+"','"+Gen.jRepIC(sno)+"')";
                 s = DB.DBExec(sSQL);
                 if (s != "") {
+                    DB.DBExec("Rollback Transaction");
                     MessageBox.Show(s + Environment.NewLine + sSQL, "Error while adding new college");return;
                 }
             }
+            DB.DBExec("Commit Transaction");
             xTestWb.Saved = true;
             xApp.Workbooks.Close();
 

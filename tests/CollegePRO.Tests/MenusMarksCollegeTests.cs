@@ -238,6 +238,22 @@ namespace CollegePRO.Tests
             Click(main, "updateCollegesToolStripMenuItem1");
             Assert.Equal("Finish with 2 colleges", Messages.Single());
             Assert.Equal("2", Q("Select count(*) from Colleges where College <> 'OLD COLLEGE'"));
+
+            // An import that stops on an invalid row, or on a file that does not open, keeps the colleges.
+            using (var wb = new XLWorkbook())
+            {
+                var ws = wb.AddWorksheet("Sheet1");
+                ws.Cell(1, 1).Value = "999 NEW COLLEGE ";
+                ws.Cell(2, 1).Value = "TOTAL ";
+                wb.SaveAs(file);
+            }
+            OnDialog = f => { Get<ToolStripButton>(f, "btnImportColleges").PerformClick(); Set(f, "txtFN", file); C(f, "btnStart").Enabled = true; Press(f, "btnStart"); };
+            Click(main, "updateCollegesToolStripMenuItem1");
+            Assert.Equal("Row 2: TOTAL", Messages.Last());
+            File.WriteAllText(file, "not a workbook");
+            Assert.ThrowsAny<Exception>(() => Click(main, "updateCollegesToolStripMenuItem1"));
+            Assert.Equal("2", Q("Select count(*) from Colleges"));
+            Assert.Equal("0", Q("Select count(*) from Colleges where College = 'NEW COLLEGE'"));
         }
 
         [System.Runtime.InteropServices.DllImport("libc")] static extern int symlink(string target, string link);
