@@ -958,7 +958,7 @@ namespace CollegePRO
                 return;
             }
 
-            int[] myYears = new int[100];
+            int[] myYears = new int[Math.Max(myYear, DateTime.Today.Year) - 1900 + 1];
             for (int i = 0; i < 100; i++) myYears[i] = 0;
 
             int[] myNQF = new int[7];
@@ -992,10 +992,12 @@ namespace CollegePRO
                     if (dr["race"].ToString() == "W") xWhite++;
                     myStudent = dr["students.id"].ToString();
 
-                    // The first two digits of the ID number are read as a two-digit birth year in
-                    // the 1900s. For example, "85..." becomes 1985 and is counted in slot 85.
+                    // The first two digits of the ID number give the birth year, 20xx when that is
+                    // not later than this year, else 19xx; the slot is the year less 1900. For
+                    // example, "85..." becomes 1985 (slot 85) and "05..." 2005 (slot 105).
                     myAns = dr["IDNo"].ToString().Substring(0, 2);
                     xChild = ncSystem.Gen.StrInt(myAns);
+                    if (xChild + 2000 <= DateTime.Today.Year) xChild += 100;
                     if ((xChild + 1900) < myYear) myYears[myYear - 1900 - 1]++;
                     else myYears[xChild]++;
 
@@ -1022,13 +1024,13 @@ namespace CollegePRO
  
             // One extra row is added per birth-year slot that has any students, after the 14 fixed
             // rows.
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < myYears.Length; i++)
             {
                 if (myYears[i] > 0)
                 {
                     gData.RowCount++;
                     if (gData.RowCount==15) gData[1, gData.RowCount - 1].Value = "Born before: " + myYear.ToString();
-                    else gData[1, gData.RowCount - 1].Value = "Born in: 19" + i.ToString(); 
+                    else gData[1, gData.RowCount - 1].Value = "Born in: " + (1900 + i).ToString(); 
                     gData[2, gData.RowCount - 1].Value = myYears[i].ToString();
                 }
             }
