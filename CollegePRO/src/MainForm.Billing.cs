@@ -21,6 +21,7 @@ namespace CollegePRO
         #region buttonevents
         private void tsAddAdminFee_Click(object sender, EventArgs e)
         {
+            if (gStudents.SelectedCells.Count == 0 || gStudentInvoices.SelectedCells.Count == 0) return;
             int i = gStudents.SelectedCells[0].RowIndex;
             if (i == -1)
                 return;
@@ -708,6 +709,11 @@ namespace CollegePRO
                         MySQL = "Select * from Students inner join subjects on subjects.SID = Students.ID where ExDate = '" + tstxtShowYear.Text.Replace("'", "''") + "'";
                     else
                         MySQL = "Select * from Students inner join subjects on subjects.SID = Students.ID where ExDate = '" + tstxtShowYear.Text.Replace("'", "''") + "' and SubjectNo like '%" + tstxtShowSubject.Text.Replace("'", "''") + "%'";
+                }
+                else
+                {
+                    MessageBox.Show("Invalid year/block specification", "Invalid year");
+                    return;
                 }
                 if (tscExams.SelectedIndex > 0)
                     MySQL = MySQL + " and " + "Exam = '" + (((itemData)tscExams.SelectedItem)._itemString + " " + ((itemData)tscExams.SelectedItem)._item).Replace("'", "''") + "'";

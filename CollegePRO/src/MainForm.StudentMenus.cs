@@ -181,6 +181,11 @@ namespace CollegePRO
                 {
                     MySQL = "Select * from Students inner join subjects on subjects.SID = Students.ID where ExDate = '" + SqlQuote(tstxtShowYear.Text) + "' and Exam <> '" + sCentreNo + " " + sCentreName + "'";
                 }
+                else
+                {
+                    MessageBox.Show("Invalid year/block specification", "Invalid year");
+                    return;
+                }
             }
             MySQL = MySQL + " order by Surname, Init";
 
@@ -211,6 +216,11 @@ namespace CollegePRO
                 else if (tstxtShowYear.Text.Length == 6)
                 {
                     MySQL = "Select * from Students inner join subjects on subjects.SID = Students.ID where ExDate = '" + SqlQuote(tstxtShowYear.Text) + "' and Exam = '" + sCentreNo + " " + sCentreName + "'";
+                }
+                else
+                {
+                    MessageBox.Show("Invalid year/block specification", "Invalid year");
+                    return;
                 }
             }
             MySQL = MySQL + " order by Surname, Init";

@@ -26,8 +26,7 @@ namespace CollegePRO
             else
             {
                 // A 4-character year filters on the first four characters of ExDate; a 6-character
-                // value must match ExDate exactly. Any other length falls through with only the
-                // surname filter left in MySQL from this branch.
+                // value must match ExDate exactly. Any other length is refused.
                 if (tstxtShowYear.Text.Length == 4)
                 {
                     // StrInt's result is compared against 2017, so a non-numeric entry is expected
@@ -49,6 +48,11 @@ namespace CollegePRO
                     else
                         MySQL = "Select * from Students inner join subjects on subjects.SID = Students.ID where ExDate = \'" + SqlText(tstxtShowYear.Text) + "\' and SubjectNo like \'%" + SqlText(tstxtShowSubject.Text) + "%\' and surname like \'" + SqlText(tsSearch.Text) + "%\'";
                 }
+                else
+                {
+                    MessageBox.Show("Invalid year/block specification", "Invalid year");
+                    return;
+                }
 
                 // Index 0 is treated as "no exam filter"; the exam value is the item's string and
                 // item joined by one space, e.g. "Nov" and "2019" give "Nov 2019".
@@ -64,11 +68,12 @@ namespace CollegePRO
         }
         private void EMAILStudent_Click(object sender, EventArgs e)
         {
-            // Uses the row of the first selected cell; SelectedCells[0] needs at least one
-            // selected cell.
+            // Uses the row of the first selected cell; with no student cell selected nothing
+            // happens, with no invoice cell selected the message below says so.
+            if (gStudents.SelectedCells.Count == 0) return;
             int r = gStudents.SelectedCells[0].RowIndex, s;
             if (r == -1) return;
-            int i = gStudentInvoices.SelectedCells[0].RowIndex;
+            int i = gStudentInvoices.SelectedCells.Count == 0 ? -1 : gStudentInvoices.SelectedCells[0].RowIndex;
             if (r >= 0 && i >= 0 && gStudentInvoices[0, 0].Value.ToString() != "")
             {
                 s = 0;

@@ -89,6 +89,11 @@ namespace CollegePRO.Tests
             Click(main, "tsAddAdminFee");
             Assert.Contains("Invoice paid, no changes allowed", Messages);
             Assert.Equal("3", Q("Select count(*) from Subjects where IID = 3"));
+
+            // With no student cell selected the fee button does nothing.
+            Run(() => Grid(main, "gStudents").ClearSelection());
+            Click(main, "tsAddAdminFee");
+            Assert.Equal("3", Q("Select count(*) from Subjects where IID = 3"));
         }
 
         [Fact]

@@ -84,6 +84,13 @@ namespace CollegePRO.Tests
             Assert.Contains("Hi, Sipho", body);
             Assert.Contains("1.  Entrepreneurship N4 [0001604021]", body);
             Assert.Contains("The outstanding amount is: R500.00", body);
+
+            // No invoice cell selected: the message says so; no student cell selected: nothing happens.
+            UI.Run(() => UI.Get<DataGridView>(main, "gStudentInvoices").ClearSelection());
+            Click(main, "EMAILStudent");
+            Assert.Equal("Student and invoice not selected?", Messages.Last());
+            UI.Run(() => UI.Get<DataGridView>(main, "gStudents").ClearSelection());
+            Click(main, "EMAILStudent");
         }
 
         [Fact]

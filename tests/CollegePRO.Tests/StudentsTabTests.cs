@@ -59,6 +59,13 @@ namespace CollegePRO.Tests
                 lists.Select(l => { UI.Click(main, l + "ToolStripMenuItem"); return Names(main); }));
             UI.Click(main, "listAllStudentsToolStripMenuItem");
             Assert.Equal("X,AX", Col(main, "gStudents", 12));
+
+            // A year box that is neither a year nor a block is refused, not run on the last query.
+            Type(main, "tstxtShowYear", "20246");
+            foreach (var l in new[] { "listAllStudents", "listInternalStudents", "listOutsideStudents" }) UI.Click(main, l + "ToolStripMenuItem");
+            UI.Run(() => UI.Get<ToolStripComboBox>(main, "tsSearch").SelectedItem = "B");
+            Assert.Equal(4, UI.Messages.Count(m => m == "Invalid year/block specification"));
+            Assert.Equal("Adams,Botha", Names(main));
         }
 
         [Fact]
