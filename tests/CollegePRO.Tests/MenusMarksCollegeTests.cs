@@ -220,19 +220,26 @@ namespace CollegePRO.Tests
             Exec("Insert into Colleges(College, CentreNo) Values('OLD COLLEGE', '0000000001')");
             string file = Path.Combine(Path.GetTempPath(), "menus", "Colleges.xlsx");
             Directory.CreateDirectory(Path.GetDirectoryName(file));
-            using (var wb = new XLWorkbook())
+            void Workbook(params string[] rows)
             {
-                var ws = wb.AddWorksheet("Sheet1");
-                ws.Cell(1, 1).Value = "4321 PRETORIA WEST ";
-                ws.Cell(2, 1).Value = "1234567 SOSHANGUVE CAMPUS ";
-                wb.SaveAs(file);
+                using (var wb = new XLWorkbook())
+                {
+                    var ws = wb.AddWorksheet("Sheet1");
+                    for (int r = 0; r < rows.Length; r++) ws.Cell(r + 1, 1).Value = rows[r];
+                    wb.SaveAs(file);
+                }
             }
-            OnDialog = f =>
+            void Import(Form f)
             {
                 Get<ToolStripButton>(f, "btnImportColleges").PerformClick();
                 Set(f, "txtFN", file);  // what the "..." file dialog fills in
                 C(f, "btnStart").Enabled = true;
                 Press(f, "btnStart");
+            }
+            Workbook("4321 PRETORIA WEST ", "1234567 SOSHANGUVE CAMPUS ");
+            OnDialog = f =>
+            {
+                Import(f);
                 Assert.Equal(new[] { "0000004321   PRETORIA WEST", "0001234567   SOSHANGUVE CAMPUS" }, ((ListBox)C(f, "lColleges")).Items.Cast<object>().Select(i => i.ToString()).OrderBy(s => s));
             };
             Click(main, "updateCollegesToolStripMenuItem1");
@@ -240,14 +247,8 @@ namespace CollegePRO.Tests
             Assert.Equal("2", Q("Select count(*) from Colleges where College <> 'OLD COLLEGE'"));
 
             // An import that stops on an invalid row, or on a file that does not open, keeps the colleges.
-            using (var wb = new XLWorkbook())
-            {
-                var ws = wb.AddWorksheet("Sheet1");
-                ws.Cell(1, 1).Value = "999 NEW COLLEGE ";
-                ws.Cell(2, 1).Value = "TOTAL ";
-                wb.SaveAs(file);
-            }
-            OnDialog = f => { Get<ToolStripButton>(f, "btnImportColleges").PerformClick(); Set(f, "txtFN", file); C(f, "btnStart").Enabled = true; Press(f, "btnStart"); };
+            Workbook("999 NEW COLLEGE ", "TOTAL ");
+            OnDialog = Import;
             Click(main, "updateCollegesToolStripMenuItem1");
             Assert.Equal("Row 2: TOTAL", Messages.Last());
             File.WriteAllText(file, "not a workbook");

@@ -180,14 +180,15 @@ namespace CollegePRO.Tests
         public void StudentsOfTheBlockAreCountedByGenderRaceLevelAndBirthYear()
         {
             var main = Seed();
-            var rep = Open(main, r => Load(r, "tabCOLLEGE", "cColR", "Count students for block", "cBlocksColR", null, "btnLoadData_ColR"), f => Answer(f, "1991"));
+            Action<frmReports> count = r => Load(r, "tabCOLLEGE", "cColR", "Count students for block", "cBlocksColR", null, "btnLoadData_ColR");
+            var rep = Open(main, count, f => Answer(f, "1991"));
             Assert.Equal(new[] { "2", "1", "1", "1", "1", "2" }, new[] { 0, 1, 2, 4, 7, 11 }.Select(i => Row(rep, i, 2)[0]));
             Assert.Equal(new[] { "Born before: 1991", "1" }, Row(rep, 14, 1, 2));
             Assert.Equal(new[] { "Born in: 1991", "1" }, Row(rep, 15, 1, 2));
 
             // Born in 2005, and a starting year after 2000.
             Exec("Update Students set IDNo = '0502025009088' where ID = 6");
-            rep = Open(main, r => Load(r, "tabCOLLEGE", "cColR", "Count students for block", "cBlocksColR", null, "btnLoadData_ColR"), f => Answer(f, "2001"));
+            rep = Open(main, count, f => Answer(f, "2001"));
             Assert.Equal(new[] { "Born before: 2001", "1", "Born in: 2005", "1" }, Row(rep, 14, 1, 2).Concat(Row(rep, 15, 1, 2)));
         }
 
